@@ -1,0 +1,29 @@
+using System;
+
+namespace LayoutIndicator.App_Code.Helpers
+{
+    class AutoHide
+    {
+        public static bool check(DateTime lastUpdate, int autoHideSeconds)
+        {
+            var dFrom = DateTime.Now.Subtract(lastUpdate);
+            if (dFrom.TotalDays > 1)
+            {
+                log($"Прошло больше 1 дня {dFrom.TotalDays}");
+                return true;
+            }
+
+            var secondsDifference =(ulong) (dFrom).TotalSeconds;
+
+            if (secondsDifference > (ulong)autoHideSeconds)
+            {
+                log($"secondsDifference: {secondsDifference}");
+                return true;
+            }
+            return false;
+        }
+
+
+        static public Action<string> log = (string text) => MainForm.writeLog(text, "AutoHide");
+    }
+}
