@@ -15,7 +15,9 @@ namespace LayoutIndicator.Tests
         [Fact]
         public void StartGivesTrayMenuAndExitEndsTheProgram()
         {
-            Properties.Settings.Default.Reset();
+            TestProgram.ResetSettings();
+            MainForm.screenLableColorFormList.Clear();
+            MainForm.screenRectangleColorFormList.Clear();
             string[] menu = null;
             bool iconVisibleAfterExit = true;
             var thread = new Thread(() =>

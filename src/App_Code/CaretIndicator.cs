@@ -286,5 +286,10 @@ namespace LayoutIndicator.App_Code.Helpers
         {
             caretForm.setPictureMode();
         }
+
+        public static void close()
+        {
+            caretForm.Close();
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -77,6 +78,60 @@ namespace LayoutIndicator.App_Code.Helpers
             foreach (ColorForm form in MainForm.taskbarColorFormList)
             {
                 form.Hide();
+            }
+        }
+
+        // покрасить все таскбары: через Aero или формами поверх таскбаров
+        public static void paintTaskbarList(DColor color)
+        {
+            if (Settings.Default.isUseAero)
+            {
+                hideColorForm();
+                NativeMethods.AccentPolicy policy = MainForm.accentPolicy;
+                policy.AccentState = NativeMethods.AccentState.ACCENT_ENABLE_GRADIENT;
+                policy.GradientColor = (color.A << 24) | (color.B << 16) | (color.G << 8) | color.R;
+
+                foreach (Window winTaskbar in MainForm.taskbars)
+                {
+                    int accentStructSize = Marshal.SizeOf(policy);
+                    IntPtr accentPtr = Marshal.AllocHGlobal(accentStructSize);
+                    Marshal.StructureToPtr(policy, accentPtr, false);
+
+                    NativeMethods.WinCompatTrData data = new NativeMethods.WinCompatTrData(NativeMethods.WindowCompositionAttribute.WCA_ACCENT_POLICY, accentPtr, accentStructSize);
+                    NativeMethods.SetWindowCompositionAttribute(winTaskbar.Handle, ref data);
+
+                    Marshal.FreeHGlobal(accentPtr);
+                }
+                return;
+            }
+
+            var taskbarList = MainForm.taskbars.ToList();
+            for (int i = 0; i < MainForm.taskbarColorFormList.Count && i < taskbarList.Count; i++)
+            {
+                ColorForm form = MainForm.taskbarColorFormList[i];
+                Rectangle bounds = taskbarList[i].Bounds;
+                form.BackColor = color;
+                form.Opacity = 1 - (double)Settings.Default.flyTrancparency / 100;
+                MainForm.setPosition(form, bounds.Left, bounds.Top, bounds.Width, bounds.Height, true);
+                form.Show();
+            }
+        }
+
+        public static void hideAll()
+        {
+            hideColorForm();
+            if (Settings.Default.isUseAero)
+            {
+                turnOffAero();
+            }
+        }
+
+        public static void closeAll()
+        {
+            hideAll();
+            foreach (ColorForm form in MainForm.taskbarColorFormList)
+            {
+                form.Close();
             }
         }
     }

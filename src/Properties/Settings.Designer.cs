@@ -624,7 +624,7 @@ namespace LayoutIndicator.Properties {
 
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool isShowCaretFly {
             get {
                 return ((bool)(this["isShowCaretFly"]));
@@ -751,6 +751,18 @@ namespace LayoutIndicator.Properties {
             }
             set {
                 this["exclusionsList"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("<?xml version=\"1.0\" encoding=\"utf-16\"?>\r\n<ArrayOfString xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" />")]
+        public global::System.Collections.Specialized.StringCollection layoutSettingsList {
+            get {
+                return ((global::System.Collections.Specialized.StringCollection)(this["layoutSettingsList"]));
+            }
+            set {
+                this["layoutSettingsList"] = value;
             }
         }
 

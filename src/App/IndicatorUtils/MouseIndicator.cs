@@ -43,7 +43,7 @@ namespace LayoutIndicator.Indicators
 
         public static void SetLayoutView(uint layoutIndex)
         {
-            var isAlternativeValuesOnAndTextIsEmpty = IndicationManager.isAlternativeValuesOnAndTextIsEmpty();
+            var isAlternativeValuesOnAndTextIsEmpty = App_Code.Helpers.IndicationManager.isAlternativeValuesOnAndTextIsEmpty();
             var isClientFlyVisible = Settings.Default.isShowMPFly && !isAlternativeValuesOnAndTextIsEmpty;
 
             if (isClientFlyVisible && !IsMouseCursorHide() && !IsAutoHide())

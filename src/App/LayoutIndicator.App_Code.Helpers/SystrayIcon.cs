@@ -107,7 +107,7 @@ namespace LayoutIndicator.App_Code.Helpers
         {
             if (State.IsLayoutShowed(layoutIndex)) return;
 
-            if (Properties.Settings.Default.isShowFlags && !SystemLanguage.IsMonoLanguage())
+            if (Properties.Settings.Default.isShowFlags && !LayoutIndicator.Helpers.SystemLanguage.IsMonoLanguage())
                 ChangeFlag(layoutIndex);
             else
                 ChangeColor(langColor);

@@ -1,13 +1,24 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Resources;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
+using Accessibility;
 using LayoutIndicator.App_Code.Common;
 using LayoutIndicator.App_Code.Helpers;
+using LayoutIndicator.Helpers;
+using LayoutIndicator.Indicators;
 using LayoutIndicator.Properties;
+
+using LayoutSettings = LayoutIndicator.App_Code.Helpers.LayoutSettings;
+using MouseIndicator = LayoutIndicator.Indicators.MouseIndicator;
+using SystemLanguage = LayoutIndicator.Helpers.SystemLanguage;
+using TaskScheduler = LayoutIndicator.Helpers.TaskScheduler;
 
 namespace LayoutIndicator.App_Code.Forms
 {
@@ -42,17 +53,53 @@ namespace LayoutIndicator.App_Code.Forms
         }
         public static ResourceManager StringsResourceManager => stringsResourceManager;
 
+        // индикаторы
+        public static List<ColorForm> screenLableColorFormList = new List<ColorForm>();
+        public static List<ColorForm> screenRectangleColorFormList = new List<ColorForm>();
+        public static List<ColorForm> taskbarColorFormList = new List<ColorForm>();
+        public static ColorForm mousePointerForm;
+        public static IEnumerable<Window> taskbars => Enumerable.Range(0, TaskbarCollection.Count()).Select(TaskbarCollection.ByIndex);
+        public static NativeMethods.AccentPolicy accentPolicy = new NativeMethods.AccentPolicy();
+        public static TaskScheduler scheduler = new TaskScheduler();
+
+        // кэш processId по окну для каретки
+        public static Dictionary<long, int> windowProcessIdList = new Dictionary<long, int>();
+
+        // текущая раскладка и ее настройки
+        public static LayoutSettingsStorage layoutSettingsStorage = new LayoutSettingsStorage();
+        public static int currentIndex = 0;
+        public static LayoutSettings currentLayoutSettings = new LayoutSettings();
+        private static int detectedIndex = -1;
+
+        public static bool isShowIndicators = true;
+        public static bool isNeedCheckLayout = true;
+
+        public static string[] MPLabelTexts => new[] { Settings.Default.MPLabelText1, Settings.Default.MPLabelText2, Settings.Default.MPLabelText3 };
+
+        // хуки клавиатуры и смены активного окна
+        private static IntPtr keyboardHook, foregroundHook;
+        private static readonly NativeMethods.LowLevelKeyboardProc keyboardHookDelegate = keyboardHookProc;
+        private static readonly NativeMethods.WinEventDelegate foregroundHookDelegate = foregroundHookProc;
+        private static Point lastCursorPosition;
+
         public MainForm(string[] args)
         {
             instance = this;
+            IndicatorBlocker.isByAppStart = true;
             InitializeComponent();
 
             writeLog("Старт программы");
+            SystemLanguage.Init();
 
             trayMenu = new SystemTrayMenu(settingsMenuItem_Click);
             trayMenu.MenuItemExit.Click += (sender, e) => closeApplication();
             refreshLocalizedStrings();
 
+            createIndicatorForms();
+            startCheckModes();
+
+            IndicatorBlocker.isByAppStart = false;
+            checkLayout();
             writeLog("Программа запущена");
         }
 
@@ -78,18 +125,373 @@ namespace LayoutIndicator.App_Code.Forms
 
         public static void Log(string text, string tag = "MainForm") => writeLog(text, tag);
 
+        private void createIndicatorForms()
+        {
+            foreach (var screen in Screen.AllScreens)
+            {
+                screenLableColorFormList.Add(new ColorForm(new ColorFormCreateSettings { isLabelForm = true, isOnLabelClickEvent = true, isTransparencyForClick = false, isNoGetFocus = true }));
+                screenRectangleColorFormList.Add(new ColorForm(new ColorFormCreateSettings { isNoGetFocus = true }));
+            }
+            mousePointerForm = new ColorForm(new ColorFormCreateSettings { isMouseForm = true, isNoGetFocus = true });
+            MouseIndicator.Init(mousePointerForm);
+            CaretIndicator.init(new ColorForm(new ColorFormCreateSettings { isCaretForm = true, isNoGetFocus = true, isTransparencyForClick = false }));
+            UpdateTaskbarLinkedFormList();
+        }
+
+        // форма цвета на каждый таскбар
+        public void UpdateTaskbarLinkedFormList()
+        {
+            taskbarColorFormList.ForEach(form => form.Close());
+            taskbarColorFormList.Clear();
+            TaskbarCollection.Map(taskbar => taskbarColorFormList.Add(new ColorForm(new ColorFormCreateSettings { isShowAfterTaskbar = true, isNoGetFocus = true })));
+        }
+
+        // таймер проверки, хуки клавиатуры и активного окна, таймеры мышиного флая и каретки
+        private void startCheckModes()
+        {
+            var module = Marshal.GetHINSTANCE(typeof(MainForm).Module);
+            keyboardHook = NativeMethods.SetWindowsHookEx(NativeConstants.WH_KEYBOARD_LL, keyboardHookDelegate, module, 0);
+            foregroundHook = NativeMethods.SetWinEventHook(NativeConstants.EVENT_SYSTEM_FOREGROUND, NativeConstants.EVENT_SYSTEM_FOREGROUND, IntPtr.Zero,
+                foregroundHookDelegate, 0, 0, NativeConstants.WINEVENT_OUTOFCONTEXT);
+            writeLog($"Хуки: клавиатура {keyboardHook}, активное окно {foregroundHook}");
+
+            checkTimer.Interval = (int)Math.Max(1, Settings.Default.timerDelay);
+            checkTimer.Start();
+            mouseTimer.Start();
+            caretTimer.Interval = (int)Math.Max(1, Settings.Default.caretFromRefreshRate);
+            caretTimer.Start();
+        }
+
+        private void checkTimer_Tick(object sender, EventArgs e)
+        {
+            checkTimer.Interval = (int)Math.Max(1, Settings.Default.timerDelay);
+            if (Settings.Default.isCheckByTimer)
+            {
+                checkLayout();
+            }
+        }
+
+        private void mouseTimer_Tick(object sender, EventArgs e)
+        {
+            var position = Cursor.Position;
+            if (position == lastCursorPosition)
+            {
+                MouseIndicator.AutoHideCheck();
+                return;
+            }
+            lastCursorPosition = position;
+            MouseIndicator.LastCoordinatesUpdate = DateTime.Now;
+            if (isShowIndicators)
+            {
+                MouseIndicator.SetLayoutView((uint)currentIndex);
+            }
+        }
+
+        private void caretTimer_Tick(object sender, EventArgs e)
+        {
+            caretTimer.Interval = (int)Math.Max(1, Settings.Default.caretFromRefreshRate);
+            if (Settings.Default.isShowCaretFly)
+            {
+                CaretIndicator.toggle();
+            }
+        }
+
+        private static IntPtr keyboardHookProc(int nCode, IntPtr wParam, IntPtr lParam)
+        {
+            if (nCode >= 0)
+            {
+                onKey(wParam.ToInt32(), (Keys)Marshal.ReadInt32(lParam));
+            }
+            return NativeMethods.CallNextHookEx(keyboardHook, nCode, wParam, lParam);
+        }
+
+        // системная клавиша держит индикаторы скрытыми; после отпускания клавиши - проверка раскладки
+        internal static void onKey(int message, Keys key)
+        {
+            switch (message)
+            {
+                case NativeConstants.WM_SYSKEYDOWN:
+                    IndicatorBlocker.isBySystemKeyDown = true;
+                    break;
+                case NativeConstants.WM_KEYUP:
+                case NativeConstants.WM_SYSKEYUP:
+                    IndicatorBlocker.isBySystemKeyDown = false;
+                    if (Settings.Default.isCheckByKeyUp || Settings.Default.isCheckByEvents)
+                    {
+                        instance?.checkLayout(key == Keys.CapsLock);
+                    }
+                    break;
+            }
+        }
+
+        private static void foregroundHookProc(IntPtr hook, uint eventType, IntPtr hwnd, int idObject, int idChild, uint thread, uint time)
+        {
+            if (Settings.Default.isCheckByEvents)
+            {
+                instance?.checkLayout();
+            }
+        }
+
+        // найти раскладку активного окна и показать ее индикаторами
+        public void checkLayout(bool isCapsStateChange = false)
+        {
+            IntPtr foreground = NativeMethods.GetForegroundWindow();
+            uint threadId = NativeMethods.GetWindowThreadProcessId(foreground, out int processId);
+
+            IndicatorBlocker.isByExcludeList = isExcludedProcess(processId);
+            IndicatorBlocker.isByFullScreen = Settings.Default.isOffInFullScreen && isFullScreen(foreground);
+            isShowIndicators = !IndicatorBlocker.IsBlocked;
+            if (!isShowIndicators)
+            {
+                if (!isNeedCheckLayout)
+                {
+                    IndicationManager.hideAll();
+                }
+                isNeedCheckLayout = true;
+                return;
+            }
+
+            int index;
+            if (Settings.Default.isByState)
+            {
+                index = keyStateIndex(IsKeyLocked(Keys.CapsLock), IsKeyLocked(Keys.NumLock), IsKeyLocked(Keys.Scroll));
+            }
+            else if (Settings.Default.isByTrayIndicator)
+            {
+                index = trayIndicatorIndex();
+            }
+            else
+            {
+                index = SystemLanguage.IndexByHandle(NativeMethods.GetKeyboardLayout(threadId));
+            }
+
+            if (index >= 0)
+            {
+                showLayout((uint)index, isCapsStateChange);
+            }
+        }
+
+        // индекс раскладки по состоянию выбранных клавиш: включена - вторая раскладка
+        internal static int keyStateIndex(bool caps, bool num, bool scroll)
+        {
+            var settings = Settings.Default;
+            return (settings.isByCapsState && caps) || (settings.isByNumState && num) || (settings.isByScrollState && scroll) ? 1 : 0;
+        }
+
+        private static int trayIndicatorIndex()
+        {
+            var button = getTrayIndicatorButton();
+            if (button == IntPtr.Zero)
+            {
+                writeLog("Индикатор языка в трее не найден");
+                return -1;
+            }
+            var text = getCurrentIndicatorCulture(button);
+            return text.Length == 0 ? -1 : SystemLanguage.IndexByStringWithDisplayName(text);
+        }
+
+        private static bool isExcludedProcess(int processId)
+        {
+            var exclusions = Settings.Default.exclusionsList.Cast<string>().ToList();
+            if (exclusions.Count == 0)
+            {
+                return false;
+            }
+            try
+            {
+                var process = Process.GetProcessById(processId);
+                var name = Settings.Default.isCheckPathOnExclusions ? process.MainModule.FileName : process.ProcessName;
+                return exclusions.Any(item => string.Equals(item, name, StringComparison.OrdinalIgnoreCase));
+            }
+            catch (Exception e)
+            {
+                writeLog($"Не удалось узнать процесс {processId}: {e.Message}");
+                return false;
+            }
+        }
+
+        private static bool isFullScreen(IntPtr hwnd)
+        {
+            if (!NativeMethods.GetWindowRect(hwnd, out NativeMethods.RECT r))
+            {
+                return false;
+            }
+            var bounds = Rectangle.FromLTRB(r.Left, r.Top, r.Right, r.Bottom);
+            return bounds.Contains(Screen.FromRectangle(bounds).Bounds);
+        }
+
+        // показать раскладку индикаторами, если она сменилась или нужно обновить индикаторы
+        internal void showLayout(uint index, bool isCapsStateChange = false)
+        {
+            var isChanged = index != detectedIndex;
+            if (!isChanged && !isNeedCheckLayout)
+            {
+                if (isCapsStateChange)
+                {
+                    ScreenIndicator.showLabelOrRectangleFormList(false, true, IsKeyLocked(Keys.CapsLock));
+                }
+                return;
+            }
+            if (isNeedCheckLayout)
+            {
+                layoutSettingsStorage.loadFromSettings();
+                MouseIndicator.State.ShowedLayoutIndex = -1;
+                SystrayIcon.State.ShowedLayoutIndex = -1;
+                isNeedCheckLayout = false;
+            }
+
+            detectedIndex = (int)index;
+            currentIndex = (int)index;
+            currentLayoutSettings = layoutSettingsStorage.getByIndex(index);
+            writeLog($"Раскладка {index}: {GetLayoutNameByIndex(currentIndex)}");
+
+            IndicationManager.showScreen();
+            IndicationManager.showTaskbar();
+            MouseIndicator.SetLayoutView(index);
+            CaretIndicator.updateAndToggle();
+            SystrayIcon.SetLayoutView(index, currentColor());
+
+            if (isChanged)
+            {
+                runCommandIfActive(currentIndex);
+                if (currentLayoutSettings.isCommandActive && currentLayoutSettings.switchCommand.Length > 0)
+                {
+                    runCommand(currentLayoutSettings.switchCommand);
+                }
+            }
+        }
+
+        // команда из настроек (0..2 - раскладки, -1..-3 - нажатия по флаю каретки), если она активна
+        public static void runCommandIfActive(int commandIndex)
+        {
+            var command = EditCommandForm.getSettingsCommand(commandIndex);
+            if (EditCommandForm.getCommandActive(commandIndex) && command.Length > 0)
+            {
+                runCommand(command);
+            }
+        }
+
+        private static void runCommand(string command)
+        {
+            writeLog("Команда: " + command);
+            try
+            {
+                NativeMethods.ShellRun(command);
+            }
+            catch (Exception e)
+            {
+                writeLog("Ошибка при выполнении команды: " + e.Message);
+            }
+        }
+
+        public static Color currentColor() => layoutSettingsStorage.primaryColorByIndex(currentIndex);
+
+        public static string GetLayoutNameByIndex(int index)
+        {
+            return SystemLanguage.ByIndex((uint)index)?.Culture.TwoLetterISOLanguageName.ToUpper() ?? "";
+        }
+
+        public static void setPosition(Form form, int x, int y, int width, int height, bool topMost)
+        {
+            if (form.Bounds != new Rectangle(x, y, width, height))
+            {
+                form.SetBounds(x, y, width, height);
+            }
+            if (form.TopMost != topMost)
+            {
+                form.TopMost = topMost;
+            }
+        }
+
+        public static void ShowFormNearCursor(Form form)
+        {
+            var position = Cursor.Position;
+            setPosition(form, position.X + Settings.Default.cursorFormXOffset, position.Y + Settings.Default.cursorFormYOffset, form.Width, form.Height, true);
+            if (!form.Visible)
+            {
+                form.Show();
+            }
+        }
+
+        public static void showFormNearCursor(Form form) => ShowFormNearCursor(form);
+
+        public void updateMousePointerForm()
+        {
+            MouseIndicator.State.ShowedLayoutIndex = -1;
+            MouseIndicator.SetLayoutView((uint)currentIndex);
+        }
+
+        public static IAccessible AccessibleObjectFromWindow(IntPtr hwnd, uint objectId, bool isLogError)
+        {
+            var guid = typeof(IAccessible).GUID;
+            if (NativeMethods.AccessibleObjectFromWindow(hwnd, objectId, ref guid, out object accessible) != 0)
+            {
+                if (isLogError)
+                {
+                    writeLog($"AccessibleObjectFromWindow: нет объекта для окна {hwnd}");
+                }
+                return null;
+            }
+            return accessible as IAccessible;
+        }
+
+        // кнопка индикатора языка в трее
+        public static IntPtr getTrayIndicatorButton()
+        {
+            IntPtr handle = IntPtr.Zero;
+            foreach (var className in new[] { "Shell_TrayWnd", "TrayNotifyWnd", "TrayInputIndicatorWClass", "InputIndicatorButton" })
+            {
+                handle = NativeMethods.FindWindowEx(handle, IntPtr.Zero, className, null);
+                if (handle == IntPtr.Zero)
+                {
+                    break;
+                }
+            }
+            return handle;
+        }
+
+        // текст индикатора языка в трее
+        public static string getCurrentIndicatorCulture(IntPtr hwnd)
+        {
+            return SingleThreadWorker.Run(() => AccessibleObjectFromWindow(hwnd, NativeConstants.OBJID_WINDOW, true)?.get_accName(0));
+        }
+
+        public static void showDebug(int taskbarIndex)
+        {
+            try
+            {
+                var taskbar = TaskbarCollection.ByIndex(taskbarIndex);
+                writeLog($"Таскбар {taskbarIndex}: {taskbar.Handle} {taskbar.Bounds}");
+            }
+            catch (Exception e)
+            {
+                writeLog(e.Message);
+            }
+        }
+
+        // главная форма скрыта: программа живет в трее
+        private void MainForm_Shown(object sender, EventArgs e)
+        {
+            Hide();
+        }
+
         private void settingsMenuItem_Click(object sender, EventArgs e)
         {
         }
 
         public static void setNextLayout(object sender, EventArgs e)
         {
+            SystemLanguage.TurnNext();
+            instance?.checkLayout();
         }
 
         public static void closeApplication()
         {
             writeLog("Закрытие программы");
             IndicatorBlocker.isByAppClose = true;
+            NativeMethods.UnhookWindowsHookEx(keyboardHook);
+            NativeMethods.UnhookWinEvent(foregroundHook);
+            IndicationManager.closeAll();
             if (trayMenu != null)
             {
                 trayMenu.Icon.Visible = false;
@@ -122,9 +524,31 @@ namespace LayoutIndicator.App_Code.Forms
             }
         }
 
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.Timer checkTimer;
+        private System.Windows.Forms.Timer mouseTimer;
+        private System.Windows.Forms.Timer caretTimer;
+
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.checkTimer = new System.Windows.Forms.Timer(this.components);
+            this.mouseTimer = new System.Windows.Forms.Timer(this.components);
+            this.caretTimer = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
+            // 
+            // checkTimer
+            // 
+            this.checkTimer.Tick += new System.EventHandler(this.checkTimer_Tick);
+            // 
+            // mouseTimer
+            // 
+            this.mouseTimer.Interval = 50;
+            this.mouseTimer.Tick += new System.EventHandler(this.mouseTimer_Tick);
+            // 
+            // caretTimer
+            // 
+            this.caretTimer.Tick += new System.EventHandler(this.caretTimer_Tick);
             // 
             // MainForm
             // 
@@ -134,7 +558,7 @@ namespace LayoutIndicator.App_Code.Forms
             this.Opacity = 0D;
             this.ShowInTaskbar = false;
             this.Text = "LayoutIndicator";
-            this.WindowState = System.Windows.Forms.FormWindowState.Minimized;
+            this.Shown += new System.EventHandler(this.MainForm_Shown);
             this.ResumeLayout(false);
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using LayoutIndicator.App_Code.Forms;
 
 namespace LayoutIndicator.App_Code.Helpers
 {

@@ -9,7 +9,7 @@ namespace LayoutIndicator.App_Code.Helpers
         {
             ScreenIndicator.hideAll();
             TaskbarIndicator.hideAll();
-            MouseIndicator.hide();
+            Indicators.MouseIndicator.Hide();
             CaretIndicator.hide();
         }
 
@@ -17,12 +17,12 @@ namespace LayoutIndicator.App_Code.Helpers
         {
             ScreenIndicator.closeAll();
             TaskbarIndicator.closeAll();
-            MouseIndicator.close();
+            Indicators.MouseIndicator.Close();
             CaretIndicator.close();
         }
         public static void hideMouseCaretScreen()
         {
-            MouseIndicator.hide();
+            Indicators.MouseIndicator.Hide();
             CaretIndicator.hide();
             ScreenIndicator.hideAll();
         }

@@ -3,20 +3,25 @@ using Prop=LayoutIndicator.Properties;
 using LayoutIndicator.App_Code.Forms;
 using System.Windows.Forms;
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Serialization;
 
 namespace LayoutIndicator.App_Code.Helpers
 {
-    public class LayoutListSettings
+    public class LayoutSettingsStorage
     {
         private Color[] primaryColorList;
         private Color[] flyBackgroundColorList;
         private Color[] flyLabelColorList;
         private string[] flyTextList;
-        private readonly Color defaultColor = Color.Silver;
+        private List<LayoutSettings> layoutSettingsList;
+        public static readonly Color defaultColor = Color.Silver;
 
-        public static Action<string> log = (string text) => MainForm.writeLog(text, "LayoutListSettings");
+        public static Action<string> log = (string text) => MainForm.writeLog(text, "LayoutSettingsStorage");
 
-        public LayoutListSettings()
+        public LayoutSettingsStorage()
         {
             loadFromSettings();
         }
@@ -44,7 +49,20 @@ namespace LayoutIndicator.App_Code.Helpers
                 Prop.Settings.Default.MPLabelText2,
                 Prop.Settings.Default.MPLabelText3
             };
+
+            var serializer = new XmlSerializer(typeof(LayoutSettings));
+            layoutSettingsList = Prop.Settings.Default.layoutSettingsList.Cast<string>()
+                .Select(xml => (LayoutSettings)serializer.Deserialize(new StringReader(xml))).ToList();
         }
+
+        // настройки раскладки по индексу; у раскладки без сохраненных настроек - настройки по умолчанию
+        public LayoutSettings getByIndex(uint index)
+        {
+            return layoutSettingsList.FirstOrDefault(item => item.layoutIndex == index)
+                ?? new LayoutSettings((int)index, LayoutIndicator.Helpers.SystemLanguage.ByIndex(index)?.LayoutName ?? "");
+        }
+
+        public LayoutSettings GetByIndex(uint index) => getByIndex(index);
 
         public T getItemByIndex<T>(T[] list, uint index, T defaultValue)
         {
