@@ -72,6 +72,42 @@ namespace LayoutIndicator.Properties {
 
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string sVar1 {
+            get {
+                return ((string)(this["sVar1"]));
+            }
+            set {
+                this["sVar1"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string startDate {
+            get {
+                return ((string)(this["startDate"]));
+            }
+            set {
+                this["startDate"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://shop.example/li/update.json")]
+        public string updateUrl {
+            get {
+                return ((string)(this["updateUrl"]));
+            }
+            set {
+                this["updateUrl"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool isCheckByTimer {
             get {

@@ -5,6 +5,9 @@ namespace LayoutIndicator.App_Code.Forms
     using System.Diagnostics;
     using System.Drawing;
     using System.Windows.Forms;
+    using LayoutIndicator.App_Code.Common;
+    using LayoutIndicator.App_Code.WS;
+    using LayoutIndicator.Properties;
 
     public class CheckUpdateForm : Form
     {
@@ -33,6 +36,20 @@ namespace LayoutIndicator.App_Code.Forms
 
         private void CheckUpdateForm_Load(object sender, EventArgs e)
         {
+            MainForm.refreshLocalizedStrings();
+            you_version.Text = AssemblyUtility.AssemblyVersion;
+            try
+            {
+                var info = UpdateInfo.Load(Settings.Default.updateUrl);
+                current_version.Text = info.version;
+                whats_new.Text = info.whatsNew;
+            }
+            catch (Exception ex)
+            {
+                current_version.Text = "";
+                whats_new.Text = MainForm.stringsResourceManager.GetString("checkUpdateErrorMessage");
+                MainForm.writeLog("Ошибка при проверке обновления: " + ex.Message);
+            }
         }
 
         private void current_version_Click(object sender, EventArgs e)
@@ -67,12 +84,7 @@ namespace LayoutIndicator.App_Code.Forms
 
         public static void cmd(string command)
         {
-            Process.Start(new ProcessStartInfo
-            {
-                FileName = "cmd",
-                Arguments = "/c " + command,
-                WindowStyle = ProcessWindowStyle.Hidden
-            });
+            NativeMethods.ShellRun(command);
         }
 
         private void tableLayoutPanel1_Paint(object sender, PaintEventArgs e)

@@ -9,14 +9,19 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using Accessibility;
+using Microsoft.Win32;
+using App_Code.Corsair.CorsairSDK;
+using IrrKlang;
 using LayoutIndicator.App_Code.Common;
 using LayoutIndicator.App_Code.Helpers;
+using LayoutIndicator.App_Code.WS;
 using LayoutIndicator.Helpers;
 using LayoutIndicator.Indicators;
 using LayoutIndicator.Properties;
 
 using LayoutSettings = LayoutIndicator.App_Code.Helpers.LayoutSettings;
 using MouseIndicator = LayoutIndicator.Indicators.MouseIndicator;
+using SoundIndicator = LayoutIndicator.Indicators.SoundIndicator;
 using SystemLanguage = LayoutIndicator.Helpers.SystemLanguage;
 using TaskScheduler = LayoutIndicator.Helpers.TaskScheduler;
 
@@ -71,8 +76,17 @@ namespace LayoutIndicator.App_Code.Forms
         public static LayoutSettings currentLayoutSettings = new LayoutSettings();
         private static int detectedIndex = -1;
 
+        // звуки и клавиатура Corsair
+        private static readonly ISoundEngine soundEngine = new ISoundEngine();
+        private static readonly CorsairKeyboard corsairKeyboard = new CorsairKeyboard();
+
         public static bool isShowIndicators = true;
         public static bool isNeedCheckLayout = true;
+
+        // лицензия: пробный период в днях и проверка регистрации
+        internal const string securityKey = "LI-5f2c9a7e-layout";
+        private const int trialDays = 30;
+        public static bool isEndTrialFromShow = false;
 
         public static string[] MPLabelTexts => new[] { Settings.Default.MPLabelText1, Settings.Default.MPLabelText2, Settings.Default.MPLabelText3 };
 
@@ -89,14 +103,31 @@ namespace LayoutIndicator.App_Code.Forms
             InitializeComponent();
 
             writeLog("Старт программы");
+            checkLicense();
             SystemLanguage.Init();
 
             trayMenu = new SystemTrayMenu(settingsMenuItem_Click);
+            trayMenu.MenuItemSettings.Click += settingsMenuItem_Click;
+            trayMenu.MenuItemAutoStart.Checked = isAutoStart();
+            trayMenu.MenuItemAutoStart.Click += autoStartMenuItem_Click;
+            trayMenu.MenuItemCheckUpdate.Click += (sender, e) => new CheckUpdateForm().Show();
+            trayMenu.MenuItemDonate.Click += (sender, e) => Process.Start(SettingsForm.labelLinkList["donateLabel"]);
+            trayMenu.MenuItemSendToFriend.Click += (sender, e) => Process.Start("mailto:?subject=LayoutIndicator&body=" + SettingsForm.labelLinkList["liSiteLabel"]);
+            trayMenu.MenuItemRegister.Click += (sender, e) => new RegisterForm().Show();
             trayMenu.MenuItemExit.Click += (sender, e) => closeApplication();
             refreshLocalizedStrings();
 
             createIndicatorForms();
             startCheckModes();
+
+            if (Settings.Default.isCheckUpdateOnStart)
+            {
+                checkUpdateOnStart();
+            }
+            if (Settings.Default.isCorsairSupport)
+            {
+                corsairKeyboard.Connect(() => corsairKeyboard.SetLayoutColor((uint)currentIndex, currentColor()));
+            }
 
             IndicatorBlocker.isByAppStart = false;
             checkLayout();
@@ -104,6 +135,38 @@ namespace LayoutIndicator.App_Code.Forms
         }
 
         public static MainForm mainForm() => instance;
+
+        // первый запуск запоминает дату; регистрация без sVar1 своей почты не считается; после пробного периода - окно конца триала
+        private static void checkLicense()
+        {
+            var settings = Settings.Default;
+            if (settings.startDate.Length == 0)
+            {
+                settings.startDate = DateTime.Now.ToString("o");
+                settings.Save();
+            }
+            if (settings.isRegister && settings.sVar1 != sVar1ByMail(settings.ownerMail))
+            {
+                writeLog("Регистрация не подтверждена");
+                settings.isRegister = false;
+                settings.Save();
+                new AntiCrackForm().Show();
+            }
+            var trialDaysPassed = (DateTime.Now - DateTime.Parse(settings.startDate, null, System.Globalization.DateTimeStyles.RoundtripKind)).TotalDays;
+            if (!settings.isRegister && trialDaysPassed > trialDays)
+            {
+                writeLog($"Пробный период закончился: {trialDaysPassed:F0} дней");
+                new EndTrialForm().Show();
+            }
+        }
+
+        private static string sVar1ByMail(string mail) => Crypto.makeRegistrationCodeByMail(nameof(Settings.sVar1) + mail);
+
+        public static void setSVar1()
+        {
+            Settings.Default.sVar1 = sVar1ByMail(Settings.Default.ownerMail);
+            Settings.Default.Save();
+        }
 
         public static void writeLog(string text, string tag = "MainForm")
         {
@@ -160,6 +223,7 @@ namespace LayoutIndicator.App_Code.Forms
             mouseTimer.Start();
             caretTimer.Interval = (int)Math.Max(1, Settings.Default.caretFromRefreshRate);
             caretTimer.Start();
+            soundTimer.Start();
         }
 
         private void checkTimer_Tick(object sender, EventArgs e)
@@ -196,6 +260,12 @@ namespace LayoutIndicator.App_Code.Forms
             }
         }
 
+        private void soundTimer_Tick(object sender, EventArgs e)
+        {
+            SoundIndicator.CheckOffByTime();
+            SoundIndicator.checkOnByTime();
+        }
+
         private static IntPtr keyboardHookProc(int nCode, IntPtr wParam, IntPtr lParam)
         {
             if (nCode >= 0)
@@ -213,6 +283,9 @@ namespace LayoutIndicator.App_Code.Forms
                 case NativeConstants.WM_SYSKEYDOWN:
                     IndicatorBlocker.isBySystemKeyDown = true;
                     break;
+                case NativeConstants.WM_KEYDOWN:
+                    playTypeSoundIfNeeded();
+                    break;
                 case NativeConstants.WM_KEYUP:
                 case NativeConstants.WM_SYSKEYUP:
                     IndicatorBlocker.isBySystemKeyDown = false;
@@ -222,6 +295,49 @@ namespace LayoutIndicator.App_Code.Forms
                     }
                     break;
             }
+        }
+
+        // звук набора раскладки, пока он не выключен правилами SoundIndicator
+        private static void playTypeSoundIfNeeded()
+        {
+            var settings = currentLayoutSettings;
+            if (!settings.isPlaySoundOnType)
+            {
+                return;
+            }
+            if (SoundIndicator.IsOn)
+            {
+                PlaySourceSound(layoutSoundSourceByName(settings.soundTypeFileKey, false), settings.typeVolume);
+            }
+            SoundIndicator.TouchLastTypingTime();
+        }
+
+        // звук из SoundsLayoutSwitch или SoundsLayoutType, загружается в движок один раз
+        public static ISoundSource layoutSoundSourceByName(string key, bool isSwitch)
+        {
+            var name = (isSwitch ? "switch." : "type.") + key;
+            var source = soundEngine.GetSoundSource(name);
+            if (source != null)
+            {
+                return source;
+            }
+            var stream = (isSwitch ? SoundsLayoutSwitch.ResourceManager : SoundsLayoutType.ResourceManager).GetStream(key);
+            if (stream == null)
+            {
+                writeLog($"Звук не найден: {name}");
+                return null;
+            }
+            return soundEngine.AddSoundSourceFromIOStream(stream, name);
+        }
+
+        public static void PlaySourceSound(ISoundSource source, int volume)
+        {
+            if (source == null)
+            {
+                return;
+            }
+            source.DefaultVolume = volume / 100f;
+            soundEngine.Play2D(source, false, false, false);
         }
 
         private static void foregroundHookProc(IntPtr hook, uint eventType, IntPtr hwnd, int idObject, int idChild, uint thread, uint time)
@@ -337,6 +453,7 @@ namespace LayoutIndicator.App_Code.Forms
                 layoutSettingsStorage.loadFromSettings();
                 MouseIndicator.State.ShowedLayoutIndex = -1;
                 SystrayIcon.State.ShowedLayoutIndex = -1;
+                corsairKeyboard.State.ShowedLayoutIndex = -1;
                 isNeedCheckLayout = false;
             }
 
@@ -350,6 +467,8 @@ namespace LayoutIndicator.App_Code.Forms
             MouseIndicator.SetLayoutView(index);
             CaretIndicator.updateAndToggle();
             SystrayIcon.SetLayoutView(index, currentColor());
+            corsairKeyboard.SetLayoutColor(index, currentColor());
+            SoundIndicator.PlaySwitchSoundIfNeeded(index);
 
             if (isChanged)
             {
@@ -475,8 +594,62 @@ namespace LayoutIndicator.App_Code.Forms
             Hide();
         }
 
+        // окно настроек - одно
         private void settingsMenuItem_Click(object sender, EventArgs e)
         {
+            var form = Application.OpenForms.OfType<SettingsForm>().FirstOrDefault() ?? new SettingsForm(this);
+            form.Show();
+            form.Activate();
+        }
+
+        private const string runKeyName = @"Software\Microsoft\Windows\CurrentVersion\Run";
+
+        private static bool isAutoStart()
+        {
+            using (var key = Registry.CurrentUser.OpenSubKey(runKeyName))
+            {
+                return key?.GetValue(AssemblyUtility.AssemblyTitle) != null;
+            }
+        }
+
+        // автозапуск с сеансом пользователя через его ключ Run
+        private void autoStartMenuItem_Click(object sender, EventArgs e)
+        {
+            var isOn = isAutoStart();
+            using (var key = Registry.CurrentUser.CreateSubKey(runKeyName))
+            {
+                if (isOn)
+                {
+                    key.DeleteValue(AssemblyUtility.AssemblyTitle);
+                }
+                else
+                {
+                    key.SetValue(AssemblyUtility.AssemblyTitle, Application.ExecutablePath);
+                }
+            }
+            trayMenu.MenuItemAutoStart.Checked = isAutoStart();
+        }
+
+        // окно обновления при старте - только если на сайте версия новее
+        private void checkUpdateOnStart()
+        {
+            CreateHandle();
+            scheduler.Schedule(() =>
+            {
+                try
+                {
+                    var info = UpdateInfo.Load(Settings.Default.updateUrl);
+                    writeLog($"Версия на сайте: {info.version}");
+                    if (new Version(info.version) > new Version(AssemblyUtility.AssemblyVersion))
+                    {
+                        BeginInvoke(new Action(() => new CheckUpdateForm().Show()));
+                    }
+                }
+                catch (Exception e)
+                {
+                    writeLog("Ошибка при проверке обновления: " + e.Message);
+                }
+            });
         }
 
         public static void setNextLayout(object sender, EventArgs e)
@@ -492,6 +665,7 @@ namespace LayoutIndicator.App_Code.Forms
             NativeMethods.UnhookWindowsHookEx(keyboardHook);
             NativeMethods.UnhookWinEvent(foregroundHook);
             IndicationManager.closeAll();
+            corsairKeyboard.Disconnect();
             if (trayMenu != null)
             {
                 trayMenu.Icon.Visible = false;
@@ -528,6 +702,7 @@ namespace LayoutIndicator.App_Code.Forms
         private System.Windows.Forms.Timer checkTimer;
         private System.Windows.Forms.Timer mouseTimer;
         private System.Windows.Forms.Timer caretTimer;
+        private System.Windows.Forms.Timer soundTimer;
 
         private void InitializeComponent()
         {
@@ -535,6 +710,7 @@ namespace LayoutIndicator.App_Code.Forms
             this.checkTimer = new System.Windows.Forms.Timer(this.components);
             this.mouseTimer = new System.Windows.Forms.Timer(this.components);
             this.caretTimer = new System.Windows.Forms.Timer(this.components);
+            this.soundTimer = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
             // checkTimer
@@ -549,6 +725,11 @@ namespace LayoutIndicator.App_Code.Forms
             // caretTimer
             // 
             this.caretTimer.Tick += new System.EventHandler(this.caretTimer_Tick);
+            // 
+            // soundTimer
+            // 
+            this.soundTimer.Interval = 1000;
+            this.soundTimer.Tick += new System.EventHandler(this.soundTimer_Tick);
             // 
             // MainForm
             // 

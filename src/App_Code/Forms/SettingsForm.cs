@@ -190,6 +190,7 @@ namespace LayoutIndicator.App_Code.Forms
             {
                 screenLabelButton.Enabled = false;
                 screenRectButton.Enabled = false;
+                ScreenIndicator.hideAll();
             }
 
             saveAndRefresh();
@@ -294,9 +295,9 @@ namespace LayoutIndicator.App_Code.Forms
             Settings.Default.Save();
             refresh();
 
+            MainForm.isNeedCheckLayout = true;
             if (mainForm != null && !Settings.Default.isCheckByTimer)
             {
-                mainForm.isNeedCheckLayout = true;
                 mainForm.checkLayout(false);
                 mainForm.updateMousePointerForm();
                 CaretIndicator.update();
@@ -915,6 +916,148 @@ namespace LayoutIndicator.App_Code.Forms
             int newIndex = exclusionsListBox.Items.Add("");
             exclusionsListBox.SetSelected(newIndex, true);
             appNameEditBox.Focus();
+        }
+
+        public static Dictionary<string, string> labelLinkList = new Dictionary<string, string>
+        {
+            { "liSiteLabel", "http://shop.example/li" },
+            { "donateLabel", "http://shop.example/donate" },
+            { "galroTraSiteLabel", "http://galrotra.example" },
+            { "telegramLabel", "https://telegram.example/layoutindicator" },
+            { "telegramAuthorLabel", "https://telegram.example/author" },
+        };
+
+        public void gotoURLbyLabel(Control label)
+        {
+            Process.Start(labelLinkList[label.Name]);
+        }
+
+        private void SettingsForm_Load(object sender, EventArgs e)
+        {
+            MainForm.refreshLocalizedStrings();
+        }
+
+        private bool isRefreshing;
+
+        // показать настройки в окне; обработчики, которые при этом срабатывают, сохраняют те же значения
+        public void refresh()
+        {
+            if (isRefreshing)
+            {
+                return;
+            }
+            isRefreshing = true;
+
+            try
+            {
+                var settings = Settings.Default;
+
+                // обработчики флажков ниже переписывают эти настройки: читаем их заранее
+                bool isByCaps = settings.isByCapsState, isByNum = settings.isByNumState, isByScroll = settings.isByScrollState;
+                bool isScreenRect = settings.isScreenRect, isScreenLabel = settings.isScreenLabel;
+
+                color1button.BackColor = settings.layoutColor1;
+                color2button.BackColor = settings.layoutColor2;
+                color3button.BackColor = settings.layoutColor3;
+
+                if (settings.isCheckByTimer)
+                {
+                    checkOnTimerButton.Checked = true;
+                }
+                else if (settings.isCheckByKeyUp)
+                {
+                    checkOnKeypressButton.Checked = true;
+                }
+                else if (settings.isCheckByEvents)
+                {
+                    checkOnEventsButton.Checked = true;
+                }
+                delayBar.Visible = delayLabel.Visible = delayBar.Enabled = delayLabel.Enabled = settings.isCheckByTimer;
+                checkTypeInfoLabel.Text = MainForm.stringsResourceManager.GetString(settings.isCheckByTimer ? "checkTypeOnTimerInfo"
+                    : settings.isCheckByKeyUp ? "checkTypeOnKeyPressInfo" : "checkTypeOnEventsInfo");
+                setBarValue(delayBar, settings.timerDelay);
+
+                isBySystray.Checked = settings.isByTrayIndicator;
+                isByKeyState.Checked = settings.isByState;
+                capsButton.Checked = isByCaps;
+                numButton.Checked = isByNum;
+                scrollButton.Checked = isByScroll;
+                capsButton.Enabled = numButton.Enabled = scrollButton.Enabled = settings.isByState;
+
+                isShowFly.Checked = settings.isShowFly;
+                screenRectButton.Checked = isScreenRect;
+                screenLabelButton.Checked = isScreenLabel;
+                screenRectButton.Enabled = screenLabelButton.Enabled = settings.isShowFly;
+                screenChooseFontButton.Enabled = SrceenLabelXOffsetBar.Enabled = SrceenLabelYOffsetBar.Enabled =
+                    isChangeLabelOnCaps.Enabled = settings.isScreenLabel;
+                rectSizeLabel.Enabled = flySizeBar.Enabled = flySizeValue.Enabled = !settings.isScreenLabel;
+                setBarValue(flySizeBar, settings.flySize);
+                flySizeValue.Text = settings.flySize.ToString();
+                setBarValue(flyTrancparencyBar, settings.flyTrancparency);
+                setBarValue(SrceenLabelXOffsetBar, settings.screenLabelXOffset);
+                setBarValue(SrceenLabelYOffsetBar, settings.screenLabelYOffset);
+                isChangeLabelOnCaps.Checked = settings.isChangeLabelOnCaps;
+                isPaintTaskbar.Checked = settings.isPaintTaskbar;
+                isUseAero.Checked = settings.isUseAero;
+
+                isShowMPFly.Checked = settings.isShowMPFly;
+                isShowMPLabel.Checked = settings.isShowMPLabel;
+                isShowMPKeyboardState.Checked = settings.isShowMPKeyboardState;
+                isShowMPCaps.Checked = settings.isShowMPCaps;
+                isShowMPNum.Checked = settings.isShowMPNum;
+                isShowMPScroll.Checked = settings.isShowMPScroll;
+                isShowMPCaps.Enabled = isShowMPNum.Enabled = isShowMPScroll.Enabled = settings.isShowMPKeyboardState;
+                setBarValue(MPFlySizeBar, settings.MPFlySize);
+                setBarValue(MPFlyTransparencyBar, settings.MPFlyTransparency);
+                setBarValue(MPLabelSizeBar, settings.MPLabelSize);
+                setBarValue(CursorXOffsetBar, settings.cursorFormXOffset);
+                setBarValue(CursorYOffsetBar, settings.cursorFormYOffset);
+                isMPDifferentValues.Checked = settings.isMPDifferentValues;
+                MPIndicatorColor1button.BackColor = settings.MPFlyColor1;
+                MPIndicatorColor2button.BackColor = settings.MPFlyColor2;
+                MPIndicatorColor3button.BackColor = settings.MPFlyColor3;
+                MPLabelColor1button.BackColor = settings.MPLabelColor1;
+                MPLabelColor2button.BackColor = settings.MPLabelColor2;
+                MPLabelColor3button.BackColor = settings.MPLabelColor3;
+                MPLabelText1.Text = settings.MPLabelText1;
+                MPLabelText2.Text = settings.MPLabelText2;
+                MPLabelText3.Text = settings.MPLabelText3;
+                MPIndicatorColor1button.Enabled = MPIndicatorColor2button.Enabled = MPIndicatorColor3button.Enabled =
+                    MPLabelColor1button.Enabled = MPLabelColor2button.Enabled = MPLabelColor3button.Enabled =
+                        MPLabelText1.Enabled = MPLabelText2.Enabled = MPLabelText3.Enabled = settings.isMPDifferentValues;
+
+                isShowCaretFly.Checked = settings.isShowCaretFly;
+                setBarValue(CaretXOffsetBar, settings.caretFormXOffset);
+                setBarValue(CaretYOffsetBar, settings.caretFormYOffset);
+                setBarValue(caretTransparencyBar, settings.caretFormTransparency);
+                setBarValue(caretRefreshRateBar, settings.caretFromRefreshRate);
+                setBarValue(caretSizeBar, settings.caretSize);
+                isShowFlags.Checked = settings.isShowFlags;
+                setBarValue(flagZoomBar, settings.FlagsZoom);
+
+                isCheckUpdateOnStart.Checked = settings.isCheckUpdateOnStart;
+                isWriteLog.Checked = settings.isWriteLog;
+                offIfFullScreenCheckBox.Checked = settings.isOffInFullScreen;
+                excludePathCheckBox.Checked = settings.isCheckPathOnExclusions;
+
+                var exclusions = settings.exclusionsList.Cast<string>().ToArray();
+                if (!exclusionsListBox.Items.Cast<string>().SequenceEqual(exclusions))
+                {
+                    exclusionsListBox.Items.Clear();
+                    exclusionsListBox.Items.AddRange(exclusions);
+                }
+
+                langChangeComboBox.SelectedIndex = (int)Math.Min(settings.currentLangIndex, 1);
+            }
+            finally
+            {
+                isRefreshing = false;
+            }
+        }
+
+        private static void setBarValue(TrackBar bar, long value)
+        {
+            bar.Value = (int)Math.Max(bar.Minimum, Math.Min(bar.Maximum, value));
         }
     }
 }

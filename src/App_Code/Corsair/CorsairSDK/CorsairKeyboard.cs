@@ -277,8 +277,10 @@ namespace App_Code.Corsair.CorsairSDK
                         g[i] = new CorsairApi.CorsairLedColor(ledId, red, green, blue, alpha);
                     }
 
-                    var result = CorsairApi.CorsairSetLedColors(this.id, g.Length * g.Length, (IntPtr)ptr) == CorsairError.Success;
-                    return result;
+                    fixed (CorsairApi.CorsairLedColor* colors = g)
+                    {
+                        return CorsairApi.CorsairSetLedColors(this.id, g.Length, (IntPtr)colors) == CorsairError.Success;
+                    }
                 }
             }
             catch (Exception e)

@@ -23,6 +23,7 @@ namespace LayoutIndicator.App_Code.Forms
             Properties.Settings.Default.Save();
 
             MainForm.refreshLocalizedStrings();
+            refresh();
         }
 
         private void label12_Click(object sender, EventArgs e)
