@@ -111,8 +111,8 @@ namespace LayoutIndicator.App_Code.Forms
             trayMenu.MenuItemAutoStart.Checked = isAutoStart();
             trayMenu.MenuItemAutoStart.Click += autoStartMenuItem_Click;
             trayMenu.MenuItemCheckUpdate.Click += (sender, e) => new CheckUpdateForm().Show();
-            trayMenu.MenuItemDonate.Click += (sender, e) => Process.Start(SettingsForm.labelLinkList["donateLabel"]);
-            trayMenu.MenuItemSendToFriend.Click += (sender, e) => Process.Start("mailto:?subject=LayoutIndicator&body=" + SettingsForm.labelLinkList["liSiteLabel"]);
+            trayMenu.MenuItemDonate.Click += (sender, e) => openLink(SettingsForm.labelLinkList["donateLabel"]);
+            trayMenu.MenuItemSendToFriend.Click += (sender, e) => openLink("mailto:?subject=LayoutIndicator&body=" + SettingsForm.labelLinkList["liSiteLabel"]);
             trayMenu.MenuItemRegister.Click += (sender, e) => new RegisterForm().Show();
             trayMenu.MenuItemExit.Click += (sender, e) => closeApplication();
             refreshLocalizedStrings();
@@ -600,6 +600,19 @@ namespace LayoutIndicator.App_Code.Forms
             var form = Application.OpenForms.OfType<SettingsForm>().FirstOrDefault() ?? new SettingsForm(this);
             form.Show();
             form.Activate();
+        }
+
+        // ссылка открывается браузером или почтовой программой системы
+        private static void openLink(string address)
+        {
+            try
+            {
+                Process.Start(address);
+            }
+            catch (Exception e)
+            {
+                writeLog($"Не удалось открыть {address}: {e.Message}");
+            }
         }
 
         private const string runKeyName = @"Software\Microsoft\Windows\CurrentVersion\Run";
