@@ -48,6 +48,18 @@ namespace LayoutIndicator.Tests
         }
 
         [Fact]
+        public void WithAeroTheTaskbarTakesTheLayoutColourAsItsAccent()
+        {
+            Settings.Default.isUseAero = true;
+            var main = TestProgram.Start();
+
+            var stderr = TestProgram.CaptureStderr(() => main.showLayout(1));
+
+            Assert.Contains("SetWindowCompositionAttribute hwnd=0x10010 accent state=1 gradient color=0xffff0000", stderr);
+            Assert.False(MainForm.taskbarColorFormList[0].Visible);
+        }
+
+        [Fact]
         public void AnExcludedForegroundProgramHidesTheIndicators()
         {
             var main = TestProgram.Start();

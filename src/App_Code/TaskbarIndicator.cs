@@ -51,6 +51,12 @@ namespace LayoutIndicator.App_Code.Helpers
 
             policy.AccentState = NativeMethods.AccentState.ACCENT_DISABLED;
 
+            applyAccentPolicy(policy);
+        }
+
+        // выставить AccentPolicy всем таскбарам
+        private static void applyAccentPolicy(NativeMethods.AccentPolicy policy)
+        {
             foreach (Window winTaskbar in MainForm.taskbars) {
 
                 int accentStructSize = Marshal.SizeOf(policy);
@@ -90,18 +96,7 @@ namespace LayoutIndicator.App_Code.Helpers
                 NativeMethods.AccentPolicy policy = MainForm.accentPolicy;
                 policy.AccentState = NativeMethods.AccentState.ACCENT_ENABLE_GRADIENT;
                 policy.GradientColor = (color.A << 24) | (color.B << 16) | (color.G << 8) | color.R;
-
-                foreach (Window winTaskbar in MainForm.taskbars)
-                {
-                    int accentStructSize = Marshal.SizeOf(policy);
-                    IntPtr accentPtr = Marshal.AllocHGlobal(accentStructSize);
-                    Marshal.StructureToPtr(policy, accentPtr, false);
-
-                    NativeMethods.WinCompatTrData data = new NativeMethods.WinCompatTrData(NativeMethods.WindowCompositionAttribute.WCA_ACCENT_POLICY, accentPtr, accentStructSize);
-                    NativeMethods.SetWindowCompositionAttribute(winTaskbar.Handle, ref data);
-
-                    Marshal.FreeHGlobal(accentPtr);
-                }
+                applyAccentPolicy(policy);
                 return;
             }
 
