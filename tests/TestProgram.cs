@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using LayoutIndicator.App_Code.Forms;
 using LayoutIndicator.App_Code.Helpers;
@@ -24,6 +26,11 @@ namespace LayoutIndicator.Tests
 
         public static MainForm Start()
         {
+            foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                form.Dispose();
+            }
+            MainForm.mainForm()?.Dispose();
             MainForm.screenLableColorFormList.Clear();
             MainForm.screenRectangleColorFormList.Clear();
             MainForm.isNeedCheckLayout = true;

@@ -712,6 +712,16 @@ namespace LayoutIndicator.App_Code.Forms
         }
 
         private System.ComponentModel.IContainer components;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private System.Windows.Forms.Timer checkTimer;
         private System.Windows.Forms.Timer mouseTimer;
         private System.Windows.Forms.Timer caretTimer;
