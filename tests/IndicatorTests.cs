@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using LayoutIndicator.App_Code.Common;
 using LayoutIndicator.App_Code.Forms;
@@ -97,8 +96,7 @@ namespace LayoutIndicator.Tests
 
             main.showLayout(1);
 
-            for (int i = 0; i < 50 && !File.Exists(file); i++) Thread.Sleep(100);
-            Thread.Sleep(200);
+            TestProgram.WaitFor(() => File.Exists(file) && File.ReadAllText(file).EndsWith("\n"));
             Assert.Equal("switched", File.ReadAllText(file).Trim());
         }
     }

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using LayoutIndicator.App_Code.Common;
 using LayoutIndicator.App_Code.Forms;
@@ -94,7 +93,7 @@ namespace LayoutIndicator.Tests
             var server = Process.Start(new ProcessStartInfo("python3", $"-m http.server {port} --bind 127.0.0.1 --directory {TestProgram.StubsPath}/../update-server") { UseShellExecute = false, RedirectStandardError = true });
             try
             {
-                for (int i = 0; i < 50 && ShowUpdateForm().StartsWith("|"); i++) Thread.Sleep(100);
+                TestProgram.WaitFor(() => !ShowUpdateForm().StartsWith("|"));
                 Assert.Equal("1.1.0|1.1.0: the layout colour on Corsair keyboards; the settings export keeps fonts.", ShowUpdateForm());
             }
             finally

@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using LayoutIndicator.App_Code.Common;
@@ -28,10 +30,20 @@ namespace LayoutIndicator.Tests
 
         private static int Count(string text, string pattern) => Regex.Matches(text, Regex.Escape(pattern)).Count;
 
+        // the switch sound plays on another thread, which then starts the typing-sound rules
+        private static void SwitchToSecondLayout(MainForm main)
+        {
+            var switchTime = typeof(SoundIndicator).GetField("onSwitchDateTime", BindingFlags.NonPublic | BindingFlags.Static);
+            var before = DateTime.Now;
+            main.showLayout(1);
+            TestProgram.WaitFor(() => (DateTime)switchTime.GetValue(null) >= before);
+        }
+
         [Fact]
         public void TheSwitchSoundPlaysOncePerSwitchAtItsVolume()
         {
             var main = StartWithSecondLayout(new LayoutSettings(1, "second"));
+            const string play = "irrKlang: play switch.Bell volume 0.40 (100 ms)";
 
             var stderr = TestProgram.CaptureStderr(() =>
             {
@@ -39,10 +51,9 @@ namespace LayoutIndicator.Tests
                 main.showLayout(1);
                 main.showLayout(0);
                 main.showLayout(1);
-                Thread.Sleep(500);
-            });
+            }, text => Count(text, play) >= 2);
 
-            Assert.Equal(2, Count(stderr, "irrKlang: play switch.Bell volume 0.40 (100 ms)"));
+            Assert.Equal(2, Count(stderr, play));
         }
 
         [Fact]
@@ -53,8 +64,7 @@ namespace LayoutIndicator.Tests
                 isPlaySoundOnType = true, soundTypeFileKey = "Click", typeVolume = 30,
                 isOffSoundAfterType = true, soundOffTypeCount = 1, isOnSoundAfterTime = true, soundOnSeconds = 1,
             });
-            main.showLayout(1);
-            Thread.Sleep(300);
+            SwitchToSecondLayout(main);
 
             var stderr = TestProgram.CaptureStderr(() =>
             {
@@ -77,8 +87,7 @@ namespace LayoutIndicator.Tests
             {
                 isPlaySoundOnType = true, isOffSoundAfterTime = true, soundOffSeconds = 1,
             });
-            main.showLayout(1);
-            Thread.Sleep(300);
+            SwitchToSecondLayout(main);
 
             SoundIndicator.CheckOffByTime();
             Assert.True(SoundIndicator.IsOn);
@@ -92,15 +101,11 @@ namespace LayoutIndicator.Tests
         {
             Settings.Default.isCorsairSupport = true;
 
-            var stderr = TestProgram.CaptureStderr(() =>
-            {
-                var main = TestProgram.Start();
-                Thread.Sleep(1000);
-                main.showLayout(1);
-            });
+            const string red = "iCUESDK: set 104 LEDs: 104 x #FF0000", blue = "iCUESDK: set 104 LEDs: 104 x #0000FF";
+            MainForm main = null;
 
-            Assert.Contains("iCUESDK: set 104 LEDs: 104 x #FF0000", stderr);
-            Assert.Contains("iCUESDK: set 104 LEDs: 104 x #0000FF", stderr);
+            Assert.Contains(red, TestProgram.CaptureStderr(() => main = TestProgram.Start(), text => text.Contains(red)));
+            Assert.Contains(blue, TestProgram.CaptureStderr(() => main.showLayout(1), text => text.Contains(blue)));
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using LayoutIndicator.App_Code.Forms;
@@ -15,6 +16,8 @@ namespace LayoutIndicator.Tests
 
         public static void ResetSettings()
         {
+            // Mono resets only the values already loaded, and reading one loads them all
+            _ = Properties.Settings.Default.isShowFly;
             Properties.Settings.Default.Reset();
             IndicatorBlocker.isByAppClose = false;
             IndicatorBlocker.isBySystemKeyDown = false;
@@ -42,8 +45,14 @@ namespace LayoutIndicator.Tests
         [DllImport("libc")] private static extern int open(string path, int flags, int mode);
         [DllImport("libc")] private static extern int close(int fd);
 
-        // what the stand-ins print to stderr while the action runs
-        public static string CaptureStderr(Action action)
+        // polls for what the program does on another thread, up to a generous limit
+        public static void WaitFor(Func<bool> outcome)
+        {
+            for (var limit = DateTime.Now.AddSeconds(10); !outcome() && DateTime.Now < limit;) Thread.Sleep(50);
+        }
+
+        // what the stand-ins print to stderr while the action runs, and until it holds what is awaited
+        public static string CaptureStderr(Action action, Func<string, bool> until = null)
         {
             var file = Path.GetTempFileName();
             int saved = dup(2), fd = open(file, 0x241 /* O_WRONLY|O_CREAT|O_TRUNC */, 0x1b6);
@@ -51,6 +60,7 @@ namespace LayoutIndicator.Tests
             try
             {
                 action();
+                if (until != null) WaitFor(() => until(File.ReadAllText(file)));
             }
             finally
             {

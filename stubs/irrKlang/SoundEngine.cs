@@ -27,7 +27,7 @@ namespace IrrKlang
 
         public ISoundSource GetSoundSource(string name)
         {
-            return sources.TryGetValue(name, out var source) ? source : null;
+            lock (sources) return sources.TryGetValue(name, out var source) ? source : null;
         }
 
         // reads a RIFF/WAVE stream: its format gives the length of the sound
@@ -58,7 +58,7 @@ namespace IrrKlang
             if (byteRate == 0) return null;
 
             var source = new ISoundSource(name, TimeSpan.FromSeconds((double)dataLength / byteRate));
-            sources[name] = source;
+            lock (sources) sources[name] = source;
             return source;
         }
 
