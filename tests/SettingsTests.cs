@@ -89,7 +89,8 @@ namespace LayoutIndicator.Tests
             var file = Path.GetTempFileName();
             Settings.Default.layoutColor2 = Color.FromArgb(255, 10, 20, 30);
             Settings.Default.screenLabelFont = new Font(FontFamily.GenericSansSerif, 20F, FontStyle.Italic);
-            Settings.Default.exclusionsList = new StringCollection { "notepad", "calc" };
+            Settings.Default.exclusionsList = new StringCollection { "notepad", @"C:\Windows\run\calc.exe" };
+            Settings.Default.command0 = @"""C:\Program Files\app.exe""";
             Settings.Default.flySize = 42;
             Assert.True(SettingsForm.ExportSettingsToFile(file, false));
 
@@ -99,10 +100,11 @@ namespace LayoutIndicator.Tests
             Assert.Equal(Color.FromArgb(255, 10, 20, 30).ToArgb(), Settings.Default.layoutColor2.ToArgb());
             Assert.Equal((FontFamily.GenericSansSerif.Name, 20F, FontStyle.Italic),
                 (Settings.Default.screenLabelFont.Name, Settings.Default.screenLabelFont.Size, Settings.Default.screenLabelFont.Style));
-            Assert.Equal(new[] { "notepad", "calc" }, Settings.Default.exclusionsList.Cast<string>());
+            Assert.Equal(new[] { "notepad", @"C:\Windows\run\calc.exe" }, Settings.Default.exclusionsList.Cast<string>());
+            Assert.Equal(@"""C:\Program Files\app.exe""", Settings.Default.command0);
             Assert.Equal(42u, Settings.Default.flySize);
             Assert.Equal(42, control<TrackBar>("flySizeBar").Value);
-            Assert.Equal(new[] { "notepad", "calc" }, control<ListBox>("exclusionsListBox").Items.Cast<string>());
+            Assert.Equal(new[] { "notepad", @"C:\Windows\run\calc.exe" }, control<ListBox>("exclusionsListBox").Items.Cast<string>());
 
             File.WriteAllText(file, "{ not json");
             Assert.False(SettingsForm.ImportSettingsFromFile(file, false));

@@ -618,7 +618,8 @@ namespace LayoutIndicator.App_Code.Forms
                             if (subObject.Count == 1)
                             {
                                 string subKey = subObject.Keys.FirstOrDefault();
-                                string subValue = subObject[subKey].ToString().Trim('"');
+                                JsonValue value = subObject[subKey];
+                                string subValue = value.JsonType == JsonType.String ? (string)value : value.ToString();
                                 subCollection.Add(subKey, subValue);
                             }
                         }
@@ -743,12 +744,7 @@ namespace LayoutIndicator.App_Code.Forms
 
                         case "StringCollection":
                             var serializer = new XmlSerializer(typeof(StringCollection));
-                            var stringReader = new StringReader(
-                                valueString
-                                .Replace(@"\r", "")
-                                .Replace(@"\n", "")
-                                .Replace(@"\", "")
-                            );
+                            var stringReader = new StringReader(valueString);
 
                             var stringCollection = (StringCollection)serializer.Deserialize(stringReader);
                             Settings.Default[propertyName] = stringCollection;

@@ -256,7 +256,7 @@ namespace App_Code.Corsair.CorsairSDK
 
                 var ledColor = default(CorsairApi.CorsairLedColor);
                 var ledColorSize = Unsafe.SizeOf<CorsairApi.CorsairLedColor>();
-                var buffer = new byte[ledColorSize];
+                var buffer = new byte[ledColorSize * Math.Max(size, 1)];
                 Unsafe.WriteUnaligned(ref buffer[0], ledColor);
                 fixed (byte* ptr = buffer)
                 {

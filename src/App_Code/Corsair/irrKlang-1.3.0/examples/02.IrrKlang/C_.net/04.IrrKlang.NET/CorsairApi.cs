@@ -411,9 +411,17 @@ namespace App_Code.Corsair.CorsairLib
                 .GetExecutingAssembly()
                 .GetManifestResourceStream(manifestResource);
 
-            using (var fs = new FileStream(dll, FileMode.Create))
+            try
             {
-                stream.CopyTo(fs);
+                using (var fs = new FileStream(dll, FileMode.Create))
+                {
+                    stream.CopyTo(fs);
+                }
+            }
+            catch
+            {
+                File.Delete(dll);
+                throw;
             }
         }
 
