@@ -26,7 +26,7 @@ namespace LayoutIndicator.App_Code.Forms
 
         }
 
-        private void CheckUpdateForm_Load(object sender, EventArgs e)
+        private void AntiCrackForm_Load(object sender, EventArgs e)
         {
             // задаем локализованные строки напрямую
             MainForm.refreshLocalizedStrings();
@@ -48,7 +48,7 @@ namespace LayoutIndicator.App_Code.Forms
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void antiCrackCloseButton_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -97,7 +97,7 @@ namespace LayoutIndicator.App_Code.Forms
 
         private Label antiCrackSiteLinkLabel;
 
-        private void label1_Click_1(object sender, EventArgs e)
+        private void antiCrackLabel_Click(object sender, EventArgs e)
         {
         }
 
@@ -109,7 +109,7 @@ namespace LayoutIndicator.App_Code.Forms
             );
         }
 
-        private void label1_Click_2(object sender, EventArgs e)
+        private void antiCrackDonutLinkLabel_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process.Start(
 
@@ -161,7 +161,7 @@ namespace LayoutIndicator.App_Code.Forms
             this.antiCrackCloseButton.TabIndex = 5;
             this.antiCrackCloseButton.Text = "Close";
             this.antiCrackCloseButton.UseVisualStyleBackColor = true;
-            this.antiCrackCloseButton.Click += new System.EventHandler(this.button1_Click);
+            this.antiCrackCloseButton.Click += new System.EventHandler(this.antiCrackCloseButton_Click);
             // 
             // antiCrackLabel
             // 
@@ -175,7 +175,7 @@ namespace LayoutIndicator.App_Code.Forms
             this.antiCrackLabel.TabIndex = 8;
             this.antiCrackLabel.Text = "Программисту нужно кормить котиков. Купите программу.";
             this.antiCrackLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.antiCrackLabel.Click += new System.EventHandler(this.label1_Click_1);
+            this.antiCrackLabel.Click += new System.EventHandler(this.antiCrackLabel_Click);
             // 
             // pictureBox1
             // 
@@ -243,7 +243,7 @@ namespace LayoutIndicator.App_Code.Forms
             this.antiCrackDonutLinkLabel.TabIndex = 21;
             this.antiCrackDonutLinkLabel.Text = "Первести деньги";
             this.antiCrackDonutLinkLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.antiCrackDonutLinkLabel.Click += new System.EventHandler(this.label1_Click_2);
+            this.antiCrackDonutLinkLabel.Click += new System.EventHandler(this.antiCrackDonutLinkLabel_Click);
             // 
             // AntiCrackForm
             // 
@@ -262,7 +262,7 @@ namespace LayoutIndicator.App_Code.Forms
             this.TopMost = true;
             this.Activated += new System.EventHandler(this.AntiCrackForm_Activated);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.AntiCrackForm_FormClosing);
-            this.Load += new System.EventHandler(this.CheckUpdateForm_Load);
+            this.Load += new System.EventHandler(this.AntiCrackForm_Load);
             this.Shown += new System.EventHandler(this.AntiCrackForm_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.tableLayoutPanel1.ResumeLayout(false);

@@ -30,7 +30,7 @@ namespace LayoutIndicator.App_Code.Forms
             this.InitializeComponent();
         }
 
-        private void label1_Click(object sender, EventArgs e)
+        private void checkUpdateYouVersionLabel_Click(object sender, EventArgs e)
         {
         }
 
@@ -60,7 +60,7 @@ namespace LayoutIndicator.App_Code.Forms
         {
         }
 
-        private void label3_Click(object sender, EventArgs e)
+        private void checkUpdateWhatsNewLabel_Click(object sender, EventArgs e)
         {
         }
 
@@ -140,7 +140,7 @@ namespace LayoutIndicator.App_Code.Forms
             checkUpdateYouVersionLabel.TabIndex = 2;
             checkUpdateYouVersionLabel.Text = "Your version: ";
             checkUpdateYouVersionLabel.TextAlign = ContentAlignment.MiddleRight;
-            checkUpdateYouVersionLabel.Click += label1_Click;
+            checkUpdateYouVersionLabel.Click += checkUpdateYouVersionLabel_Click;
 
             // checkUpdateCurrentVersionLabel
             checkUpdateCurrentVersionLabel.Dock = DockStyle.Right;
@@ -175,7 +175,7 @@ namespace LayoutIndicator.App_Code.Forms
             checkUpdateWhatsNewLabel.Size = new Size(84, 19);
             checkUpdateWhatsNewLabel.TabIndex = 6;
             checkUpdateWhatsNewLabel.Text = "What`s new:";
-            checkUpdateWhatsNewLabel.Click += label3_Click;
+            checkUpdateWhatsNewLabel.Click += checkUpdateWhatsNewLabel_Click;
 
             // current_version
             current_version.AutoSize = true;

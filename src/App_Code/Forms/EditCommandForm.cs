@@ -35,11 +35,11 @@ namespace LayoutIndicator.App_Code.Forms
 
 		private TableLayoutPanel tableLayoutPanel2;
 
-		private void label2_Click(object sender, EventArgs e)
+		private void commandFormLabel_Click(object sender, EventArgs e)
 		{
 		}
 
-		private void textBoxSerial_TextChanged(object sender, EventArgs e)
+		private void textBoxCommand_TextChanged(object sender, EventArgs e)
 		{
 		}
 
@@ -176,7 +176,7 @@ namespace LayoutIndicator.App_Code.Forms
 			}
 		}
 
-		private void checkBox1_CheckedChanged(object sender, EventArgs e)
+		private void commandFormCheckBoxActive_CheckedChanged(object sender, EventArgs e)
 		{
 			setCommandActive(langIndex, commandFormCheckBoxActive.Checked);
 		}
@@ -219,7 +219,7 @@ namespace LayoutIndicator.App_Code.Forms
 			textBoxCommand.Name = "textBoxCommand";
 			textBoxCommand.Size = new Size(464, 29);
 			textBoxCommand.TabIndex = 11;
-			textBoxCommand.TextChanged += new EventHandler(textBoxSerial_TextChanged);
+			textBoxCommand.TextChanged += new EventHandler(textBoxCommand_TextChanged);
 			textBoxCommand.KeyDown += new KeyEventHandler(textBoxCommand_KeyDown);
 			commandFormLabel.Anchor = AnchorStyles.None;
 			commandFormLabel.AutoSize = true;
@@ -230,7 +230,7 @@ namespace LayoutIndicator.App_Code.Forms
 			commandFormLabel.Size = new Size(73, 19);
 			commandFormLabel.TabIndex = 9;
 			commandFormLabel.Text = "Command";
-			commandFormLabel.Click += new EventHandler(label2_Click);
+			commandFormLabel.Click += new EventHandler(commandFormLabel_Click);
 			commandFormButtonSaveButtonCancel.DialogResult = DialogResult.Cancel;
 			commandFormButtonSaveButtonCancel.Dock = DockStyle.Fill;
 			commandFormButtonSaveButtonCancel.FlatStyle = FlatStyle.System;
@@ -271,7 +271,7 @@ namespace LayoutIndicator.App_Code.Forms
 			commandFormCheckBoxActive.TabIndex = 13;
 			commandFormCheckBoxActive.Text = "active";
 			commandFormCheckBoxActive.UseVisualStyleBackColor = true;
-			commandFormCheckBoxActive.CheckedChanged += new EventHandler(checkBox1_CheckedChanged);
+			commandFormCheckBoxActive.CheckedChanged += new EventHandler(commandFormCheckBoxActive_CheckedChanged);
 			tableLayoutPanel1.ColumnCount = 3;
 			tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 20.37037f));
 			tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 79.62963f));

@@ -61,7 +61,7 @@ namespace LayoutIndicator.App_Code.Forms
 			}
 		}
 
-		private void label1_Click(object sender, EventArgs e)
+		private void endTrialLabel_Click(object sender, EventArgs e)
 		{
 		}
 
@@ -115,7 +115,7 @@ namespace LayoutIndicator.App_Code.Forms
 			endTrialLabel.Size = new Size(173, 19);
 			endTrialLabel.TabIndex = 0;
 			endTrialLabel.Text = "You free trial period is over";
-			endTrialLabel.Click += new EventHandler(label1_Click);
+			endTrialLabel.Click += new EventHandler(endTrialLabel_Click);
 			endTrialCloseButton.Anchor = AnchorStyles.None;
 			endTrialCloseButton.FlatStyle = FlatStyle.System;
 			endTrialCloseButton.Font = new Font("Segoe UI", 14f, FontStyle.Regular, GraphicsUnit.Pixel);

@@ -483,7 +483,7 @@ namespace LayoutIndicator.App_Code.Forms
             this.isBySystray.TabIndex = 9;
             this.isBySystray.Text = "By the language indicator in the tray";
             this.isBySystray.UseVisualStyleBackColor = true;
-            this.isBySystray.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.isBySystray.CheckedChanged += new System.EventHandler(this.isBySystray_CheckedChanged);
             // 
             // tabPage2
             // 

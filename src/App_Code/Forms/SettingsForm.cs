@@ -222,7 +222,7 @@ namespace LayoutIndicator.App_Code.Forms
         {
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void isBySystray_CheckedChanged(object sender, EventArgs e)
         {
             if (isBySystray.Checked)
             {
