@@ -25,7 +25,7 @@ namespace LayoutIndicator.Helpers
                 return _list;
             }
         }
-        internal static IntPtr ex(String className, IntPtr pointer = default(IntPtr))
+        internal static IntPtr FindWindowByClass(String className, IntPtr pointer = default(IntPtr))
         {
             return FindWindowEx(IntPtr.Zero, pointer, className, "");
         }
@@ -33,7 +33,7 @@ namespace LayoutIndicator.Helpers
         {
             var classOfSecondaryTaskbar = TASKBAR_CLASSES[1];
             _list = new List<Window>();
-            var pointer = ex(TASKBAR_CLASSES[0]);
+            var pointer = FindWindowByClass(TASKBAR_CLASSES[0]);
             if (pointer == IntPtr.Zero) return;
             void AddHandle(IntPtr handle)
             {
@@ -41,13 +41,13 @@ namespace LayoutIndicator.Helpers
                 _list.Add(new Window(handle));
             }
             AddHandle(pointer);
-            pointer = ex(classOfSecondaryTaskbar);
+            pointer = FindWindowByClass(classOfSecondaryTaskbar);
             if (pointer == IntPtr.Zero) { return; }
             AddHandle(pointer);
 
             while (pointer != IntPtr.Zero)
             {
-                pointer = ex(classOfSecondaryTaskbar, pointer);
+                pointer = FindWindowByClass(classOfSecondaryTaskbar, pointer);
                 AddHandle(pointer);
             }
             mainForm()?.UpdateTaskbarLinkedFormList();

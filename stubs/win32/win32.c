@@ -37,7 +37,7 @@ typedef struct {
 typedef struct { int32_t cbSize, flags; void *hCursor; POINT pt; } CURSORINFO;
 
 typedef struct { int32_t state, flags, gradientColor, animationId; } ACCENTPOLICY;
-typedef struct { int32_t attribute; void *data; int32_t size; } WINCOMPATTRDATA;
+typedef struct { int32_t attribute; void *data; int32_t size; } WINDOWCOMPOSITIONATTRIBDATA;
 
 /* compares a UTF-16 string with an ASCII one */
 static int wequals(const WCHAR *w, const char *a)
@@ -108,7 +108,7 @@ HWND FindWindowEx(HWND parent, HWND after, const WCHAR *className, const WCHAR *
 
 BOOL DestroyIcon(void *icon) { (void)icon; return 1; }
 
-BOOL SetWindowCompositionAttribute(HWND hwnd, WINCOMPATTRDATA *data)
+BOOL SetWindowCompositionAttribute(HWND hwnd, WINDOWCOMPOSITIONATTRIBDATA *data)
 {
     const ACCENTPOLICY *p = (const ACCENTPOLICY *)data->data;
     fprintf(stderr, "user32: SetWindowCompositionAttribute hwnd=%p accent state=%d gradient color=0x%08x\n",

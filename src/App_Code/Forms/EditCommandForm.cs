@@ -17,7 +17,7 @@ namespace LayoutIndicator.App_Code.Forms
 	{
 		private IContainer components;
 
-		private int langIndex;
+		private int commandIndex;
 
 		private TextBox textBoxCommand;
 
@@ -51,7 +51,7 @@ namespace LayoutIndicator.App_Code.Forms
 		private void buttonSave_Click(object sender, EventArgs e)
 		{
 			string text = textBoxCommand.Text.Trim();
-			setSettingsCommand(langIndex, text);
+			setSettingsCommand(commandIndex, text);
 			Close();
 		}
 
@@ -160,8 +160,8 @@ namespace LayoutIndicator.App_Code.Forms
 		private void EditCommandForm_Shown(object sender, EventArgs e)
 		{
 			textBoxCommand.Focus();
-			textBoxCommand.Text = getSettingsCommand(langIndex);
-			commandFormCheckBoxActive.Checked = getCommandActive(langIndex);
+			textBoxCommand.Text = getSettingsCommand(commandIndex);
+			commandFormCheckBoxActive.Checked = getCommandActive(commandIndex);
 		}
 
 		private void EditCommandForm_KeyDown(object sender, KeyEventArgs e)
@@ -178,12 +178,12 @@ namespace LayoutIndicator.App_Code.Forms
 
 		private void commandFormCheckBoxActive_CheckedChanged(object sender, EventArgs e)
 		{
-			setCommandActive(langIndex, commandFormCheckBoxActive.Checked);
+			setCommandActive(commandIndex, commandFormCheckBoxActive.Checked);
 		}
 
-		public EditCommandForm(int langIndex)
+		public EditCommandForm(int commandIndex)
 		{
-			this.langIndex = langIndex;
+			this.commandIndex = commandIndex;
 			InitializeComponent();
 		}
 

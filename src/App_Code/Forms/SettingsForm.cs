@@ -634,7 +634,7 @@ namespace LayoutIndicator.App_Code.Forms
 
         public static bool ExportSettingsToFile(string fileName, bool showMessage = true)
         {
-            var xmlDoc = new Dictionary<string, Dictionary<string, string>>();
+            var exportedProperties = new Dictionary<string, Dictionary<string, string>>();
             foreach (SettingsPropertyValue property in Settings.Default.PropertyValues)
             {
                 if (property.Name == "isRegister" ||
@@ -663,7 +663,7 @@ namespace LayoutIndicator.App_Code.Forms
                         { valueType.Name, val }
                     };
 
-                    xmlDoc.Add(property.Name, subPair);
+                    exportedProperties.Add(property.Name, subPair);
                 }
             }
 
@@ -671,7 +671,7 @@ namespace LayoutIndicator.App_Code.Forms
 
             try
             {
-                string jsonString = ConvertToJsonValue(xmlDoc).ToString();
+                string jsonString = ConvertToJsonValue(exportedProperties).ToString();
                 using (StreamWriter writer = new StreamWriter(fileName))
                 {
                     string formattedJson = Regex.Replace(jsonString, "},", "},\n");

@@ -4,10 +4,10 @@ using LayoutIndicator.App_Code.Forms;
 
 namespace LayoutIndicator.App_Code.Helpers
 {
-    // флаг раскладки: его код (hash) и картинка
+    // флаг раскладки: его код и картинка
     public class FlagUnion
     {
-        public string hash = "";
+        public string code = "";
         public Image bitmap;
 
         // код флага берется из настроек раскладки, иначе - регион ее культуры
@@ -24,7 +24,7 @@ namespace LayoutIndicator.App_Code.Helpers
             {
                 return new FlagUnion();
             }
-            return new FlagUnion { hash = code, bitmap = new Bitmap(stream) };
+            return new FlagUnion { code = code, bitmap = new Bitmap(stream) };
         }
     }
 }

@@ -169,7 +169,7 @@ namespace LayoutIndicator.App_Code.Helpers
             log("Показываем надписи [конец]");
         }
 
-        public static void showRectangleFromList()
+        public static void showRectangleFormList()
         {
             log("Показываем прямоугольник [начало]");
             Color color = MainForm.currentColor();
@@ -217,7 +217,7 @@ namespace LayoutIndicator.App_Code.Helpers
                     showLabelFormList(isLangChange, isCapsStateChange, capsLockState);
                     return;
                 }
-                ScreenIndicator.showRectangleFromList();
+                ScreenIndicator.showRectangleFormList();
             }
             catch (Exception e)
             {

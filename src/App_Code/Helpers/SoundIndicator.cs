@@ -88,7 +88,7 @@ namespace LayoutIndicator.App_Code.Helpers
                 return;
             }
 
-            Action booster = () => {
+            Action turnSoundOn = () => {
                 isSoundOn = true;
                 onSwitchDateTime = DateTime.Now;
                 lastTypingDateTimeOnSoundOn = lastTypingDateTime;
@@ -99,7 +99,7 @@ namespace LayoutIndicator.App_Code.Helpers
             if (dFrom.TotalDays > 1)
             {
                 log("Включаем звук про прошествую времени бездействия (> 1 дня)");
-                booster();
+                turnSoundOn();
                 return;
             }
 
@@ -108,7 +108,7 @@ namespace LayoutIndicator.App_Code.Helpers
             if (secondsDifference >= (ulong)ls.soundOnSeconds)
             {
                 log($"Включаем звук про превышению времени ({DateTime.Now} - {lastTypingDateTime} = {secondsDifference}, >= {ls.soundOnSeconds})");
-                booster();
+                turnSoundOn();
             }
         }
 
@@ -116,10 +116,10 @@ namespace LayoutIndicator.App_Code.Helpers
         {
             var fileName = "irrKlang.NET4.dll";
             var resourceName = $"LayoutIndicator.{fileName}";
-            var someLibraryPath = Path.Combine(Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName), fileName);
-            if (File.Exists(someLibraryPath)) return;
+            var libraryPath = Path.Combine(Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName), fileName);
+            if (File.Exists(libraryPath)) return;
             var ourLibraryStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName);
-            using (var write = new FileStream(someLibraryPath, FileMode.Create)) ourLibraryStream.CopyTo(write);
+            using (var fileStream = new FileStream(libraryPath, FileMode.Create)) ourLibraryStream.CopyTo(fileStream);
         }
 
         static public Action<string> log = (string text) => MainForm.writeLog(text, "SoundIndicator");

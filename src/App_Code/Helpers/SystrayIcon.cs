@@ -51,8 +51,8 @@ namespace LayoutIndicator.App_Code.Helpers
                         }
                         else
                         {
-                            Color pixelShec = IconBitmap.GetPixel(x, y);
-                            if (pixelShec.Name == "ffffffff" && pixelShec.ToArgb() != color.ToArgb())
+                            Color pixelColor = IconBitmap.GetPixel(x, y);
+                            if (pixelColor.Name == "ffffffff" && pixelColor.ToArgb() != color.ToArgb())
                             {
                                 WhitePixelList.Add(pixelCoord);
                                 IconBitmap.SetPixel(x, y, color);
@@ -81,7 +81,7 @@ namespace LayoutIndicator.App_Code.Helpers
                 return;
             }
             var flag = FlagUnion.GetFlagByLangIndex(langIndex);
-            if (flag.hash.Length == 0)
+            if (flag.code.Length == 0)
             {
                 log("Не удалось найти флаг по индексу языка, выходим");
                 return;

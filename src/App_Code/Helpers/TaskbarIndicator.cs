@@ -64,7 +64,7 @@ namespace LayoutIndicator.App_Code.Helpers
                 Marshal.StructureToPtr(policy, accentPtr, false);
 
 
-                NativeMethods.WinCompatTrData data = new NativeMethods.WinCompatTrData(NativeMethods.WindowCompositionAttribute.WCA_ACCENT_POLICY, accentPtr, accentStructSize);
+                NativeMethods.WindowCompositionAttributeData data = new NativeMethods.WindowCompositionAttributeData(NativeMethods.WindowCompositionAttribute.WCA_ACCENT_POLICY, accentPtr, accentStructSize);
                 NativeMethods.SetWindowCompositionAttribute(winTaskbar.Handle, ref data);
 
                 Marshal.FreeHGlobal(accentPtr);

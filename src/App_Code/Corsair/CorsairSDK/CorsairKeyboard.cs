@@ -260,26 +260,26 @@ namespace App_Code.Corsair.CorsairSDK
                 Unsafe.WriteUnaligned(ref buffer[0], ledColor);
                 fixed (byte* ptr = buffer)
                 {
-                    var panther = (CorsairApi.CorsairLedColor*)ptr;
-                    var g = new CorsairApi.CorsairLedColor[size];
+                    var bufferLedColors = (CorsairApi.CorsairLedColor*)ptr;
+                    var ledColors = new CorsairApi.CorsairLedColor[size];
                     for (int i = 0; i < size; i++)
                     {
-                        g[i] = panther[i];
+                        ledColors[i] = bufferLedColors[i];
                     }
 
-                    for (int i = 0; i < g.Length; i++)
+                    for (int i = 0; i < ledColors.Length; i++)
                     {
                         var ledId = new CorsairApi.CorsairLedId(ledPositions[i].id);
                         var alpha = color.A;
                         var red = color.R;
                         var green = color.G;
                         var blue = color.B;
-                        g[i] = new CorsairApi.CorsairLedColor(ledId, red, green, blue, alpha);
+                        ledColors[i] = new CorsairApi.CorsairLedColor(ledId, red, green, blue, alpha);
                     }
 
-                    fixed (CorsairApi.CorsairLedColor* colors = g)
+                    fixed (CorsairApi.CorsairLedColor* colors = ledColors)
                     {
-                        return CorsairApi.CorsairSetLedColors(this.id, g.Length, (IntPtr)colors) == CorsairError.Success;
+                        return CorsairApi.CorsairSetLedColors(this.id, ledColors.Length, (IntPtr)colors) == CorsairError.Success;
                     }
                 }
             }
