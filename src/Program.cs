@@ -14,8 +14,7 @@ namespace LayoutIndicator
         [STAThread]
         static void Main(string[] args)
         {
-            System.Diagnostics.Process cur = System.Diagnostics.Process.GetCurrentProcess();
-            if (cur.ExistProcessWithSameNameAndDesktop())
+            if (System.Diagnostics.Process.GetCurrentProcess().ExistProcessWithSameNameAndDesktop())
             {
                 return;
             }

@@ -50,8 +50,7 @@ namespace LayoutIndicator.App_Code.Forms
 
 		private void buttonSave_Click(object sender, EventArgs e)
 		{
-			string text = textBoxCommand.Text.Trim();
-			setSettingsCommand(commandIndex, text);
+			setSettingsCommand(commandIndex, textBoxCommand.Text.Trim());
 			Close();
 		}
 

@@ -613,12 +613,10 @@ namespace LayoutIndicator.App_Code.Forms
 
                         if (jsonSubObject != null)
                         {
-                            JsonObject subObject = jsonSubObject;
-
-                            if (subObject.Count == 1)
+                            if (jsonSubObject.Count == 1)
                             {
-                                string subKey = subObject.Keys.FirstOrDefault();
-                                JsonValue value = subObject[subKey];
+                                string subKey = jsonSubObject.Keys.FirstOrDefault();
+                                JsonValue value = jsonSubObject[subKey];
                                 string subValue = value.JsonType == JsonType.String ? (string)value : value.ToString();
                                 subCollection.Add(subKey, subValue);
                             }
@@ -746,8 +744,7 @@ namespace LayoutIndicator.App_Code.Forms
                             var serializer = new XmlSerializer(typeof(StringCollection));
                             var stringReader = new StringReader(valueString);
 
-                            var stringCollection = (StringCollection)serializer.Deserialize(stringReader);
-                            Settings.Default[propertyName] = stringCollection;
+                            Settings.Default[propertyName] = (StringCollection)serializer.Deserialize(stringReader);
                             break;
                     }
                 }
@@ -899,8 +896,7 @@ namespace LayoutIndicator.App_Code.Forms
         }
 
         private void exclusionsListBox_SelectedIndexChanged(object sender, EventArgs e) {
-            string selectedText = exclusionsListBox.SelectedItem as string;
-            appNameEditBox.Text = selectedText;
+            appNameEditBox.Text = exclusionsListBox.SelectedItem as string;
         }
 
         private void appNameEditBox_TextChanged(object sender, EventArgs e) {

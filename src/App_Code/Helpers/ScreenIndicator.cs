@@ -129,7 +129,6 @@ namespace LayoutIndicator.App_Code.Helpers
 
 
                 var screen = Screen.AllScreens[item.index];
-                var s = (double)Settings.Default.flySize / 100;
 
 
                 log($"Разрешение экрана #{item.index}: {screen.Bounds.Width}x{screen.Bounds.Height}");
@@ -185,7 +184,7 @@ namespace LayoutIndicator.App_Code.Helpers
                     var s = (double)Settings.Default.flySize / 100;
                     var width = (int)(screen.Bounds.Width * s);
                     var height = (int)(screen.Bounds.Height * s);
-                    var y = (int)(screen.Bounds.Top + (screen.Bounds.Height - height) / 2);
+                    var y = screen.Bounds.Top + (screen.Bounds.Height - height) / 2;
                     var x = screen.Bounds.Left + (screen.Bounds.Width - width) / 2;
                     if (!(form.Left == x && form.Top == y && form.Width == width && form.Height == height) || !form.Visible)
                     {

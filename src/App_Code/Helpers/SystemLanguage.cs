@@ -36,7 +36,7 @@ namespace LayoutIndicator.App_Code.Helpers
             IntPtr windowToSendHandle = guiInfo.hwndFocus;
             if (windowToSendHandle == IntPtr.Zero) { windowToSendHandle = guiInfo.hwndActive; }
 
-            NativeMethods.PostMessage(windowToSendHandle, 0x50, 2, (uint)(isDirectionForward ? 1 : 0));
+            NativeMethods.PostMessage(windowToSendHandle, NativeConstants.WM_INPUTLANGCHANGEREQUEST, 2, (uint)(isDirectionForward ? 1 : 0));
         }
 
         // сортировка языков

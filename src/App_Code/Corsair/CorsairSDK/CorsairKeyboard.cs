@@ -75,7 +75,7 @@ namespace App_Code.Corsair.CorsairSDK
             var imem = mem;
             try
             {
-                var result = CorsairApi.CorsairGetLedPositions(id, CorsairApi.CORSAIR_DEVICE_LEDCOUNT_MAX, mem, ref size);
+                CorsairApi.CorsairGetLedPositions(id, CorsairApi.CORSAIR_DEVICE_LEDCOUNT_MAX, mem, ref size);
                 cachedLedPositions = new CorsairLedPosition[size];
                 for (int i = 0; i < size; i++)
                 {
@@ -99,11 +99,10 @@ namespace App_Code.Corsair.CorsairSDK
             var mem = Marshal.AllocHGlobal(infoSize * CorsairApi.CORSAIR_DEVICE_COUNT_MAX);
             var imem = mem;
             CorsairDeviceInfo[] result;
-            CorsairDeviceInfo info;
             try
             {
                 var deviceFilter = new CorsairDeviceFilter(CorsairDeviceType.CDT_Keyboard);
-                var s = CorsairApi.CorsairGetDevices(deviceFilter, CorsairApi.CORSAIR_DEVICE_COUNT_MAX, mem, ref size);
+                CorsairApi.CorsairGetDevices(deviceFilter, CorsairApi.CORSAIR_DEVICE_COUNT_MAX, mem, ref size);
                 result = new CorsairDeviceInfo[size];
                 if (size == 0)
                 {
@@ -125,8 +124,7 @@ namespace App_Code.Corsair.CorsairSDK
                 Marshal.FreeHGlobal(mem);
             }
 
-            info = result[0];
-            cachedId = info.id;
+            cachedId = result[0].id;
         }
 
         private void StateChangedHandler(IntPtr context, ref CorsairSessionStateChanged eventData)
@@ -270,11 +268,7 @@ namespace App_Code.Corsair.CorsairSDK
                     for (int i = 0; i < ledColors.Length; i++)
                     {
                         var ledId = new CorsairApi.CorsairLedId(ledPositions[i].id);
-                        var alpha = color.A;
-                        var red = color.R;
-                        var green = color.G;
-                        var blue = color.B;
-                        ledColors[i] = new CorsairApi.CorsairLedColor(ledId, red, green, blue, alpha);
+                        ledColors[i] = new CorsairApi.CorsairLedColor(ledId, color.R, color.G, color.B, color.A);
                     }
 
                     fixed (CorsairApi.CorsairLedColor* colors = ledColors)
