@@ -191,7 +191,7 @@ namespace LayoutIndicator.Helpers
                 }
 
 
-                // Строим дерево как раньше
+                // Строим дерево
                 var rootNode = new ElementNode { Name = "taskbar subtree" };
                 foreach (var c in _taskbarChildren)
                 {
