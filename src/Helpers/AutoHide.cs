@@ -17,7 +17,7 @@ namespace LayoutIndicator.Helpers
                 return true;
             }
 
-            var secondsDifference = (ulong)difference.TotalSeconds;
+            var secondsDifference = (ulong)Math.Max(0, difference.TotalSeconds);
             if (secondsDifference <= (ulong)autoHideSeconds) return false;
 
             Log($"{"secondsDifference"}: {secondsDifference}");

@@ -149,7 +149,7 @@ namespace LayoutIndicator.Helpers
 
         public static string TwoLettersByIndex(uint index)
         {
-          return ByIndex(index)?.Culture.Name.Split('-')[1].ToLower();
+          return ByIndex(index)?.Culture.Name.Split('-').Last().ToLower();
         }
 
         public static void LogLanguageList()

@@ -181,7 +181,7 @@ namespace LayoutIndicator.Helpers
         {
             get
             {
-                if (_taskbarChildren == null)
+                if (_taskbarChildren == null || !IsElementAlive(_taskbarChildren[0]))
                     _taskbarChildren = ChildrenList(FirstTaskbarRoot, 0);
 
                 Log($"FindSystemIndicator. taskbarChildren.count: {_taskbarChildren?.Count}");
@@ -249,7 +249,14 @@ namespace LayoutIndicator.Helpers
                    MessageBoxIcon.Warning);
 
             _isWarningInProcess = false;
-            TreeToFile();
+            try
+            {
+                TreeToFile();
+            }
+            catch (Exception e)
+            {
+                Log("Ошибка при сохранении дерева таскбара. " + e.Message + "; " + e.StackTrace);
+            }
         }
 
         #region методы без потени

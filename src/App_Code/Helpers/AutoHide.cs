@@ -14,7 +14,7 @@ namespace LayoutIndicator.App_Code.Helpers
                 return true;
             }
 
-            var secondsDifference =(ulong) (dFrom).TotalSeconds;
+            var secondsDifference =(ulong) Math.Max(0, dFrom.TotalSeconds);
 
             if (secondsDifference > (ulong)autoHideSeconds)
             {

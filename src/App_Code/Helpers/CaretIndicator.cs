@@ -86,7 +86,7 @@ namespace LayoutIndicator.App_Code.Helpers
         public static void updateAndToggle()
         {
             log("updateAndToggle");
-            update(); toggle();
+            calculateShowStatus(); update(); toggle();
         }
 
         // скрыть/показать
@@ -172,7 +172,8 @@ namespace LayoutIndicator.App_Code.Helpers
                 log("+++ попали в кэш при поиске processId по hwnd для позиционирования каретки");
             }            
 
-            var threads = System.Diagnostics.Process.GetProcessById(processId).Threads;
+            using var process = System.Diagnostics.Process.GetProcessById(processId);
+            var threads = process.Threads;
 
             guiInfo.rcCaret.Left = guiInfo.rcCaret.Top = 0;
 

@@ -111,7 +111,7 @@ namespace LayoutIndicator.App_Code.Helpers
         // получим двухбуквенный индекс
         public static String twoLettersByIndex(UInt32 index)
         {
-            return byIndex(index)?.Culture.Name.Split('-')[1].ToLower();
+            return byIndex(index)?.Culture.Name.Split('-').Last().ToLower();
         }
 
 

@@ -28,13 +28,13 @@ namespace LayoutIndicator.App_Code.Helpers
         public static readonly int IconWidth = IconBitmap.Width;
         public static readonly int IconHeight = IconBitmap.Height;
 
-        public static void ChangeColor(Color color)
+        public static bool ChangeColor(Color color)
         {
             log($"changeSystrayIconColor. color = {color.ToString()}");
             if (systrayIcon == null)
             {
                 log("SystemTrayMenu.systrayIcon is null, return");
-                return;
+                return false;
             }
 
             log("Начали перекраску пикселей");
@@ -69,22 +69,23 @@ namespace LayoutIndicator.App_Code.Helpers
                     DestroyIcon(newIcon.Handle);
                 }
             }
+            return true;
         }
         
-        public static void ChangeFlag(uint langIndex)
+        public static bool ChangeFlag(uint langIndex)
         {
             log("changeFlag");
 
             if (systrayIcon == null)
             {
                 log("SystemTrayMenu.systrayIcon ещё не инициализирована, выходим");
-                return;
+                return false;
             }
             var flag = FlagUnion.GetFlagByLangIndex(langIndex);
             if (flag.code.Length == 0)
             {
                 log("Не удалось найти флаг по индексу языка, выходим");
-                return;
+                return false;
             }
             log($"SystemTrayMenu.systrayIcon: {systrayIcon}; flag.bitmap: {flag.bitmap}");
 
@@ -102,16 +103,18 @@ namespace LayoutIndicator.App_Code.Helpers
             }
 
             log("Установили иконку-флаг");
+            return true;
         }
         public static void SetLayoutView(uint layoutIndex, Color langColor)
         {
             if (State.IsLayoutShowed(layoutIndex)) return;
 
+            bool isShowed;
             if (Properties.Settings.Default.isShowFlags && !LayoutIndicator.Helpers.SystemLanguage.IsMonoLanguage())
-                ChangeFlag(layoutIndex);
+                isShowed = ChangeFlag(layoutIndex);
             else
-                ChangeColor(langColor);
-            State.ShowedLayoutIndex = (int)layoutIndex;
+                isShowed = ChangeColor(langColor);
+            if (isShowed) State.ShowedLayoutIndex = (int)layoutIndex;
         }
 
         public static void setText(String text)

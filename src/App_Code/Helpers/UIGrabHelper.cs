@@ -242,6 +242,7 @@ namespace LayoutIndicator.App_Code.Helpers
                 log("Используем новый метод");
 
                 var indicator = GetSystrayLanguageIndicator();
+                if (indicator == null) return null;
                 lock (indicator)
                 {
                     result.labelText = indicator?.name;
@@ -287,7 +288,7 @@ namespace LayoutIndicator.App_Code.Helpers
 
             log($"accessible = {accessible}");
 
-            string result = accessible.get_accName(0);
+            string result = accessible?.get_accName(0);
             log("result = " + result);
 
             if (result == null)

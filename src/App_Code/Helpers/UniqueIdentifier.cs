@@ -21,11 +21,11 @@ namespace LayoutIndicator.App_Code.Helpers
 
         private static string GetFirstDiskSerialNumber()
         {
-            var mbs = new ManagementObjectSearcher("SELECT * FROM Win32_DiskDrive WHERE InterfaceType='IDE'");
-            var hardDriveNumberList = mbs.Get();
+            using var mbs = new ManagementObjectSearcher("SELECT * FROM Win32_DiskDrive WHERE InterfaceType='IDE'");
+            using var hardDriveNumberList = mbs.Get();
             foreach (ManagementObject wmi_HD in hardDriveNumberList)
             {
-                return wmi_HD["SerialNumber"].ToString().Trim();
+                using (wmi_HD) return wmi_HD["SerialNumber"]?.ToString().Trim();
             }
 
             return string.Empty;
@@ -33,11 +33,11 @@ namespace LayoutIndicator.App_Code.Helpers
 
         private static string GetCpuSerialNumber()
         {
-            var mbs = new ManagementObjectSearcher("SELECT * FROM Win32_Processor");
-            var cpuNumberList = mbs.Get();
+            using var mbs = new ManagementObjectSearcher("SELECT * FROM Win32_Processor");
+            using var cpuNumberList = mbs.Get();
             foreach (ManagementObject mo in cpuNumberList)
             {
-                return mo["ProcessorId"].ToString().Trim();
+                using (mo) return mo["ProcessorId"]?.ToString().Trim();
             }
 
             return string.Empty;
