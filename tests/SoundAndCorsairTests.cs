@@ -30,7 +30,7 @@ namespace LayoutIndicator.Tests
 
         private static int Count(string text, string pattern) => Regex.Matches(text, Regex.Escape(pattern)).Count;
 
-        // the switch sound plays on another thread, which then starts the typing-sound rules
+        // the switch starts the typing-sound rules; its sound plays on another thread
         private static void SwitchToSecondLayout(MainForm main)
         {
             var switchTime = typeof(SoundIndicator).GetField("onSwitchDateTime", BindingFlags.NonPublic | BindingFlags.Static);

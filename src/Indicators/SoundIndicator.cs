@@ -121,7 +121,7 @@ namespace LayoutIndicator.Indicators
 
                 if (!File.Exists(fullPathToCopyDll))
                 {
-                    Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName);
+                    using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName))
                     using (FileStream fileStream = new FileStream(fullPathToCopyDll, FileMode.Create))
                     {
                         stream.CopyTo(fileStream);
@@ -142,8 +142,8 @@ namespace LayoutIndicator.Indicators
             Task.Run(() =>
             {
                 PlaySourceSound(layoutSoundSourceByName(layoutSettings.soundSwitchFileKey, true), layoutSettings.switchVolume);
-                touchOnSwitchTime();
             });
+            touchOnSwitchTime();
         }
     }
 }

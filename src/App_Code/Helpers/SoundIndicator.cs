@@ -118,7 +118,7 @@ namespace LayoutIndicator.App_Code.Helpers
             var resourceName = $"LayoutIndicator.{fileName}";
             var libraryPath = Path.Combine(Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName), fileName);
             if (File.Exists(libraryPath)) return;
-            var ourLibraryStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName);
+            using (var ourLibraryStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName))
             using (var fileStream = new FileStream(libraryPath, FileMode.Create)) ourLibraryStream.CopyTo(fileStream);
         }
 
