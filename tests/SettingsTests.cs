@@ -69,6 +69,30 @@ namespace LayoutIndicator.Tests
             Assert.False(Settings.Default.isShowFly);
         }
 
+        // a colour dialog that notes the colour it opens on; the user then cancels it
+        private class ColourDialogCancelled : ColorDialog
+        {
+            public Color shown;
+
+            protected override bool RunDialog(IntPtr hwndOwner)
+            {
+                shown = Color;
+                return false;
+            }
+        }
+
+        [Fact]
+        public void AColourButtonOpensTheDialogOnTheColourItSets()
+        {
+            var dialog = new ColourDialogCancelled();
+            form.GetType().GetField("colorDialog", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, dialog);
+            control<CheckBox>("isMPDifferentValues").Checked = true;
+            click("MPIndicatorColor2button");
+
+            click("MPLabelColor1button");
+            Assert.Equal(Settings.Default.MPLabelColor1.ToArgb(), dialog.shown.ToArgb());
+        }
+
         [Fact]
         public void TheCheckModeButtonsKeepTheChosenMode()
         {

@@ -173,8 +173,9 @@ namespace LayoutIndicator.App_Code.Forms
             else if (Settings.Default.isShowMPLabel && flyText.Length > 0)
             {
                 using (Graphics g = CreateGraphics())
+                using (var font = flyFont())
                 {
-                    var textSize = g.MeasureString(flyText, flyFont());
+                    var textSize = g.MeasureString(flyText, font);
                     size = new Size(System.Math.Max(size.Width, (int)textSize.Width + 2), System.Math.Max(size.Height, (int)textSize.Height));
                 }
             }
@@ -185,7 +186,7 @@ namespace LayoutIndicator.App_Code.Forms
         private Font flyFont()
         {
             var font = Settings.Default.cursorLabelFont;
-            return createSettings.isMouseForm ? new Font(font.FontFamily, Settings.Default.MPLabelSize, font.Style) : font;
+            return createSettings.isMouseForm ? new Font(font.FontFamily, Settings.Default.MPLabelSize, font.Style) : (Font)font.Clone();
         }
 
         // отметки включенных Caps, Num и Scroll
@@ -222,10 +223,11 @@ namespace LayoutIndicator.App_Code.Forms
             }
             using (var brush = new SolidBrush(labelColor))
             using (var format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+            using (var font = flyFont())
             {
                 if (Settings.Default.isShowMPLabel)
                 {
-                    e.Graphics.DrawString(flyText, flyFont(), brush, ClientRectangle, format);
+                    e.Graphics.DrawString(flyText, font, brush, ClientRectangle, format);
                 }
                 using (var marksFont = new Font(FontFamily.GenericSansSerif, 6))
                 {

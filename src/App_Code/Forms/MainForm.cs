@@ -415,7 +415,7 @@ namespace LayoutIndicator.App_Code.Forms
             }
             try
             {
-                var process = Process.GetProcessById(processId);
+                using var process = Process.GetProcessById(processId);
                 var name = Settings.Default.isCheckPathOnExclusions ? process.MainModule.FileName : process.ProcessName;
                 return exclusions.Any(item => string.Equals(item, name, StringComparison.OrdinalIgnoreCase));
             }

@@ -404,6 +404,7 @@ namespace LayoutIndicator.App_Code.Forms
 
         private void MPLabelColor1button_Click(object sender, EventArgs e)
         {
+            colorDialog.Color = Settings.Default.MPLabelColor1;
             if (colorDialog.ShowDialog() != DialogResult.OK)
             {
                 return;
@@ -417,6 +418,7 @@ namespace LayoutIndicator.App_Code.Forms
 
         private void MPLabelColor2button_Click(object sender, EventArgs e)
         {
+            colorDialog.Color = Settings.Default.MPLabelColor2;
             if (colorDialog.ShowDialog() != DialogResult.OK)
             {
                 return;
@@ -430,6 +432,7 @@ namespace LayoutIndicator.App_Code.Forms
 
         private void MPLabelColor3button_Click(object sender, EventArgs e)
         {
+            colorDialog.Color = Settings.Default.MPLabelColor3;
             if (colorDialog.ShowDialog() != DialogResult.OK)
             {
                 return;
