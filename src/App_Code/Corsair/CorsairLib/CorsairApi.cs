@@ -407,21 +407,22 @@ namespace App_Code.Corsair.CorsairLib
                 return;
             }
 
-            var stream = Assembly
+            using (var stream = Assembly
                 .GetExecutingAssembly()
-                .GetManifestResourceStream(manifestResource);
-
-            try
+                .GetManifestResourceStream(manifestResource))
             {
-                using (var fs = new FileStream(dll, FileMode.Create))
+                try
                 {
-                    stream.CopyTo(fs);
+                    using (var fs = new FileStream(dll, FileMode.Create))
+                    {
+                        stream.CopyTo(fs);
+                    }
                 }
-            }
-            catch
-            {
-                File.Delete(dll);
-                throw;
+                catch
+                {
+                    File.Delete(dll);
+                    throw;
+                }
             }
         }
 

@@ -129,10 +129,7 @@ namespace App_Code.Corsair.CorsairSDK
 
         private void StateChangedHandler(IntPtr context, ref CorsairSessionStateChanged eventData)
         {
-            if (eventData.state == CorsairSessionState.CSS_Connected)
-            {
-                state = CorsairSessionState.CSS_Connected;
-            }
+            state = eventData.state;
         }
 
         public Task<bool> TryConnectAsync()
@@ -202,7 +199,13 @@ namespace App_Code.Corsair.CorsairSDK
                     log("connect true");
                     this.isConnectDo = false;
                     success?.Invoke();
-                });
+                }).ContinueWith(task =>
+                {
+                    MessageBox.Show("Error on connect to Corsair keyboard.");
+                    log("Ошибка при соединении с клавиатурой: " + task.Exception.InnerException.Message + "; " + task.Exception.InnerException.StackTrace);
+                    fail?.Invoke();
+                    this.isConnectDo = false;
+                }, TaskContinuationOptions.OnlyOnFaulted);
             }
             catch (Exception ex)
             {
