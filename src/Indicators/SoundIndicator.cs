@@ -67,7 +67,7 @@ namespace LayoutIndicator.Indicators
                 return;
             }
 
-            var secondsDifference = (ulong)(DateTime.Now - onSwitchDateTime).TotalMilliseconds / 1000;
+            var secondsDifference = (ulong)Math.Max(0, (DateTime.Now - onSwitchDateTime).TotalMilliseconds) / 1000;
             if (secondsDifference >= (ulong)settings.soundOffSeconds)
             {
                 Log($"Погасили звук про превышению времени ({DateTime.Now} - {onSwitchDateTime} = {secondsDifference}, >= {settings.soundOffSeconds})");
@@ -92,7 +92,7 @@ namespace LayoutIndicator.Indicators
                 return;
             }
 
-            var secondsDifference = (ulong)(DateTime.Now - lastTypingDateTime).TotalMilliseconds / 1000;
+            var secondsDifference = (ulong)Math.Max(0, (DateTime.Now - lastTypingDateTime).TotalMilliseconds) / 1000;
             if (secondsDifference >= (ulong)settings.soundOnSeconds)
             {
                 Log($"Включаем звук про превышению времени ({DateTime.Now} - {lastTypingDateTime} = {secondsDifference}, >= {settings.soundOnSeconds})");

@@ -71,7 +71,7 @@ namespace LayoutIndicator.App_Code.Helpers
                 return;
             }
 
-            var secondsDifference = (ulong)(DateTime.Now - onSwitchDateTime).TotalMilliseconds / 1000;
+            var secondsDifference = (ulong)Math.Max(0, (DateTime.Now - onSwitchDateTime).TotalMilliseconds) / 1000;
 
             if (secondsDifference >= (ulong)ls.soundOffSeconds)
             {
@@ -103,7 +103,7 @@ namespace LayoutIndicator.App_Code.Helpers
                 return;
             }
 
-            var secondsDifference = (ulong)(DateTime.Now - lastTypingDateTime).TotalMilliseconds / 1000;
+            var secondsDifference = (ulong)Math.Max(0, (DateTime.Now - lastTypingDateTime).TotalMilliseconds) / 1000;
 
             if (secondsDifference >= (ulong)ls.soundOnSeconds)
             {
